@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Solvobex.DataServer
+{
+	/// <summary>
+	/// ExeSQL 的摘要说明
+	/// </summary>
+	public class ExeSQL
+	{
+		public ExeSQL()
+		{
+            // Uses the SQL Server client path, so the transaction calls below act on the SQL
+            // connection.
+            ado = new AdoNet(true);
+            // The connection is opened at construction; if that fails GetSqlConnection shows a
+            // warning and returns null, and line 865 then attaches null.
+            _sysConn = ado.GetSqlConn("localhost", "FixedAsset", "appuser", "<password>");
+			_sysDtApt=ado.SqlAdapter;
+			_sysCmd =ado.SqlCmd;
+			_sysPar=ado.SqlPar;
+			// Sharing the AdoNet command object means parameters and settings placed on sysCmd
+			// stay in place for later calls.
+			_sysCmd.Connection=_sysConn;
+		}
+
+		#region 属性和变量
+		private SqlConnection _sysConn;
+		private SqlCommand _sysCmd;
+		private SqlDataAdapter _sysDtApt;
+		private SqlParameter _sysPar;
+		private AdoNet ado;
+		public SqlConnection sysConn{get{return _sysConn;}}
+		public bool IsSql{get{return true;}}
+        public SqlDataAdapter sysAdapter{get{return _sysDtApt;}}
+		public SqlCommand sysCmd{get{return _sysCmd;}}
+		public SqlParameter sysPar{get{return _sysPar;}}
+		#endregion
+
+		#region 事务方面的操作
+		public void	BeginTrans()
+		{
+			ado.BeginTrans();
+		}
+
+		/// <summary>
+		/// 提交事务
+		/// </summary>
+		public void	 Commit()
+		{
+				ado.Commit();
+		}
+
+		/// <summary>
+		/// 事务回滚
+		/// </summary>
+		public void	 Rollback()
+		{
+				ado.Rollback();
+		}
+
+		/// <summary>
+		/// 是否成功
+		/// </summary>
+		public bool IsSuccessTrans
+		{
+			get{return ado.IsSuccessTrans;}
+		}
+
+		public int ExeSql(string strSQL)
+		{
+			int intReturn;
+			intReturn=ado.ExeSql(strSQL,_sysConn);
+			return intReturn;
+		}
+		#endregion
+
+		#region 重载方法部分
+		/// <summary>
+		/// 关闭连接
+		/// </summary>
+		public void Close()
+		{
+			try
+			{
+				if(_sysConn.State == System.Data.ConnectionState.Open)
+					_sysConn.Close();
+				// After Close this object cannot run further statements; a new ExeSQL instance is
+				// needed.
+				_sysConn=null;
+				ado.CloseDbConn();
+			}
+			catch{} 
+		}
+
+		/// <summary>
+		/// 获取数据集
+		/// </summary>
+		public DataSet GetDataSet(string strSQL)
+		{
+			DataSet curDataSet=ado.GetDataSet(strSQL,_sysConn);			
+			return curDataSet;
+		}
+
+		/// <summary>
+		/// 获取数据集
+		/// </summary>
+		public DataSet GetDataSet()
+			//overload method
+		{
+			// Runs whatever text and type were last set on the shared command, including those
+			// left by an earlier ExeSql call.
+			DataSet curDataSet=ado.GetDataSet(sysCmd);			
+			return curDataSet;
+		}
+
+		/// <summary>
+		/// 获取数据集
+		/// </summary>
+		public DataSet GetDataSet(Object Command)
+			//overload method
+		{
+			DataSet curDataSet=ado.GetDataSet(Command);			
+			return curDataSet;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+	/// <summary>Closes the message boxes the program's own code shows while a test runs, and keeps their texts.</summary>
+	public static class Dialogs
+	{
+		public static List<string> Run(Action action)
+		{
+			var shown = new List<string>();
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in new List<Form>(EnumerateForms()))
+					if (form.GetType().Name.Contains("MessageBox"))
+					{
+						// Mono draws the message itself: it is kept in a private field of the box.
+						foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+							if (field.FieldType == typeof(string)) shown.Add((string)field.GetValue(form) ?? "");
+						shown.Add(form.Text);
+						form.Close();
+					}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return shown;
+		}
+
+		private static IEnumerable<Form> EnumerateForms()
+		{
+			foreach (Form f in Application.OpenForms) yield return f;
+		}
+	}
+}

@@ -24,10 +24,10 @@ namespace Test
 		private System.Windows.Forms.ToolBarButton toolBarButton5;
 		private System.Windows.Forms.ToolBarButton toolBarButton6;
 		private System.Windows.Forms.ToolBarButton toolBarButton7;
-		private MyGrid.MyGrid grd_Top;
-		private MyGrid.MyGrid grd_Header;
-		private MyGrid.MyGrid grd_Footer;
-		private MyGrid.MyGrid grd_Bottom;
+		private ljs.MyGrid grd_Top;
+		private ljs.MyGrid grd_Header;
+		private ljs.MyGrid grd_Footer;
+		private ljs.MyGrid grd_Bottom;
 		private System.Windows.Forms.Label lblBorder;
 		private System.Windows.Forms.DataGrid grd_Detail;
 		private System.Windows.Forms.Label lblBorderIn;
@@ -94,10 +94,10 @@ namespace Test
 			this.toolBarButton5 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton6 = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton7 = new System.Windows.Forms.ToolBarButton();
-			this.grd_Top = new MyGrid.MyGrid();
-			this.grd_Header = new MyGrid.MyGrid();
-			this.grd_Footer = new MyGrid.MyGrid();
-			this.grd_Bottom = new MyGrid.MyGrid();
+			this.grd_Top = new ljs.MyGrid();
+			this.grd_Header = new ljs.MyGrid();
+			this.grd_Footer = new ljs.MyGrid();
+			this.grd_Bottom = new ljs.MyGrid();
 			this.lblBorder = new System.Windows.Forms.Label();
 			this.grd_Detail = new System.Windows.Forms.DataGrid();
 			this.lblBorderIn = new System.Windows.Forms.Label();
@@ -245,8 +245,8 @@ namespace Test
 			this.grd_Header.SetCellWidth = "100,100,100,100,100,100,100,100";
 			this.grd_Header.Size = new System.Drawing.Size(826, 42);
 			this.grd_Header.TabIndex = 32;
-			this.grd_Header.NewCell_Enter += new MyGrid.TextCell_Enter(this.grd_Header_NewCell_Enter);
-			this.grd_Header.NewCell_MouseDown += new MyGrid.TextCell_MouseDown(this.grd_Header_NewCell_MouseDown);
+			this.grd_Header.NewCell_Enter += new ljs.GridCell_Enter(this.grd_Header_NewCell_Enter);
+			this.grd_Header.NewCell_MouseDown += new ljs.FlexGridCell_MouseDown(this.grd_Header_NewCell_MouseDown);
 			// 
 			// grd_Footer
 			// 
@@ -652,7 +652,7 @@ namespace Test
 		private void tlb_toolBar_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			// Every toolbar button opens the same modal dialog, whichever button was clicked.
-			Form2 dlgNew = new Form2();
+			Form4 dlgNew = new Form4();
 			dlgNew.ShowDialog(this);
 		}
 

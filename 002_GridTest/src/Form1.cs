@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using dalsavex;
+using ljs;
 
 namespace GridTest
 {
@@ -12,7 +12,7 @@ namespace GridTest
     /// </summary>
     public class Form1 : System.Windows.Forms.Form
     {
-        private dalsavex.MyFlexGrid myFlexGrid1;
+        private ljs.MyFlexGrid myFlexGrid1;
         private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem Mmnu_Copy;
         private System.Windows.Forms.MenuItem Mmnu_Paste;
@@ -24,9 +24,9 @@ namespace GridTest
         /// entry must stay in the form's resource file.
         /// </summary>
         private AxMSHierarchicalFlexGridLib.AxMSHFlexGrid axMSHFlexGrid1;
-        private dalsavex.MyFlexGrid myFlexGrid2;
-        private dalsavex.MyFlexGrid myFlexGrid3;
-        private dalsavex.MyFlexGrid myFlexGrid4;
+        private ljs.MyFlexGrid myFlexGrid2;
+        private ljs.MyFlexGrid myFlexGrid3;
+        private ljs.MyFlexGrid myFlexGrid4;
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -72,9 +72,10 @@ namespace GridTest
             this.Mmnu_Help = new System.Windows.Forms.MenuItem();
             this.Mmnu_About = new System.Windows.Forms.MenuItem();
             this.axMSHFlexGrid1 = new AxMSHierarchicalFlexGridLib.AxMSHFlexGrid();
-            this.myFlexGrid2 = new dalsavex.MyFlexGrid();
-            this.myFlexGrid3 = new dalsavex.MyFlexGrid();
-            this.myFlexGrid4 = new dalsavex.MyFlexGrid();
+            this.myFlexGrid1 = new ljs.MyFlexGrid();
+            this.myFlexGrid2 = new ljs.MyFlexGrid();
+            this.myFlexGrid3 = new ljs.MyFlexGrid();
+            this.myFlexGrid4 = new ljs.MyFlexGrid();
             ((System.ComponentModel.ISupportInitialize)(this.axMSHFlexGrid1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -147,7 +148,7 @@ namespace GridTest
             this.myFlexGrid2.SetCellWidth = "100,100";
             this.myFlexGrid2.Size = new System.Drawing.Size(344, 208);
             this.myFlexGrid2.TabIndex = 2;
-            this.myFlexGrid2.Cell_MouseDown += new dalsavex.FlexGridCell_MouseDown(this.myFlexGrid2_Cell_MouseDown);
+            this.myFlexGrid2.Cell_MouseDown += new ljs.FlexGridCell_MouseDown(this.myFlexGrid2_Cell_MouseDown);
             // 
             // myFlexGrid3
             // 
@@ -201,6 +202,7 @@ namespace GridTest
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
             this.ClientSize = new System.Drawing.Size(438, 325);
+            this.Controls.Add(this.myFlexGrid1);
             this.Controls.Add(this.myFlexGrid4);
             this.Controls.Add(this.myFlexGrid3);
             this.Controls.Add(this.myFlexGrid2);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using Xunit;
@@ -22,16 +23,16 @@ namespace Tests
 			string scripts = "";
 			foreach (string dir in new[] { "003_JXCMIS/db", "004_SolvobexDataServer/example" })
 				if (Directory.Exists(Path.Combine(Root, dir)))
-					foreach (string f in Directory.GetFiles(Path.Combine(Root, dir), "*.sql"))
+					foreach (string f in Directory.GetFiles(Path.Combine(Root, dir), "*.sql").OrderBy(f => f))
 						if (!f.EndsWith("TempFile.sql")) scripts += " \"" + f + "\"";
 			string exe = Path.Combine(Root, "stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe");
-			_server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 1433 \"" + db + "\"" + scripts) { UseShellExecute = false });
-			for (int i = 0; i < 100; i++)
+			_server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 1433 \"" + db + "\"" + scripts) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+			for (int i = 0; i < 300; i++)
 			{
 				try { using (new TcpClient("127.0.0.1", 1433)) return; }
 				catch (SocketException) { Thread.Sleep(100); }
 			}
-			throw new InvalidOperationException("the SQL Server stand-in did not start");
+			throw new InvalidOperationException("the SQL Server stand-in did not start: " + (_server.HasExited ? _server.StandardError.ReadToEnd() : ""));
 		}
 
 		public void Dispose()

@@ -65,9 +65,11 @@ namespace SqlServerStandIn
 					Exec(db, null, "CREATE TABLE sys_routines (name TEXT COLLATE NOCASE, script TEXT)");
 					Exec(db, null, "CREATE TABLE sysobjects (id INTEGER PRIMARY KEY, name TEXT COLLATE NOCASE, xtype TEXT COLLATE NOCASE)");
 					Exec(db, null, "CREATE TABLE syscolumns (id INT, colid INT, name TEXT COLLATE NOCASE)");
+					Exec(db, null, "BEGIN");
 					foreach (string script in scripts)
 						foreach (string batch in Regex.Split(File.ReadAllText(script), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
 							if (batch.Trim().Length > 0) LoadBatch(db, batch.Trim());
+					Exec(db, null, "COMMIT");
 				}
 				using (var cmd = new SqliteCommand("SELECT script FROM sys_routines", db))
 				using (SqliteDataReader r = cmd.ExecuteReader())
@@ -77,6 +79,7 @@ namespace SqlServerStandIn
 
 		private static void LoadBatch(SqliteConnection db, string batch)
 		{
+			batch = Regex.Replace(batch, @"^(\s*--[^\n]*\n)+", "").Trim();
 			if (!Regex.IsMatch(batch, @"^CREATE\s+(PROC|PROCEDURE|FUNCTION)\b", I))
 			{
 				foreach (string statement in Split(batch)) Exec(db, null, Translate(statement));
@@ -314,6 +317,8 @@ namespace SqlServerStandIn
 				if (i + 1 < parts.Length) p = Regex.Replace(p, @"\+\s*$", "|| ");
 				if (i > 0) p = Regex.Replace(p, @"^\s*\+", " ||");
 				p = Regex.Replace(p, @"\bISNULL\s*\(", "ifnull(", I);
+				// LEFT and RIGHT are join keywords in SQLite: the functions go by other names.
+				p = Regex.Replace(p, @"\b(LEFT|RIGHT)\s*\(", "$1str(", I);
 				p = Regex.Replace(p, @"\b(n?varchar|n?char|text|ntext)\b(\s*\(\s*(\d+|max)\s*\))?(?=\s*(,|\)|NOT|NULL|DEFAULT|PRIMARY|UNIQUE|$))", "$1$2 COLLATE NOCASE", I);
 				p = Regex.Replace(p, @"\bIDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", "PRIMARY KEY AUTOINCREMENT", I);
 				p = Regex.Replace(p, @"\bint\s+PRIMARY KEY AUTOINCREMENT", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
@@ -385,7 +390,7 @@ namespace SqlServerStandIn
 		#endregion
 	}
 
-	[SqliteFunction(Name = "left", Arguments = 2, FuncType = FunctionType.Scalar)]
+	[SqliteFunction(Name = "leftstr", Arguments = 2, FuncType = FunctionType.Scalar)]
 	internal class LeftFunction : SqliteFunction
 	{
 		public override object Invoke(object[] a)
@@ -397,7 +402,7 @@ namespace SqlServerStandIn
 		}
 	}
 
-	[SqliteFunction(Name = "right", Arguments = 2, FuncType = FunctionType.Scalar)]
+	[SqliteFunction(Name = "rightstr", Arguments = 2, FuncType = FunctionType.Scalar)]
 	internal class RightFunction : SqliteFunction
 	{
 		public override object Invoke(object[] a)

@@ -5,7 +5,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 
-using dalsavex;
+using ljs;
 using JXC_MIS.DataTier;
 
 namespace JXC_MIS.MyClass

@@ -1,5 +1,5 @@
 using System;
-using dalsavex;
+using ljs;
 
 namespace JXC_MIS.MyClass
 {

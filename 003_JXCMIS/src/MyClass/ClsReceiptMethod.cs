@@ -481,7 +481,7 @@ namespace JXC_MIS.MyClass
 				for(int i=0;i<p_Col;i++)
 				{
 					for(int j=0;j<p_Row;j++)
-						tmpArray[i,j]=p_Grid.GetCellText(i,j).ToString();
+						tmpArray[i,j]=p_Grid.GetCellText(j,i).ToString();
 				}
 				return tmpArray;
 			}

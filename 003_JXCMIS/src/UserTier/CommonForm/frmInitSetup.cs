@@ -7,7 +7,6 @@ using JXC_MIS.MyClass;
 using JXC_MIS.DataTier;
 using JXC_MIS.UserTier.BaseForm;
 using JXC_MIS.Interface;
-using JXC_MIS.UserTier.Report;
 using System.Drawing.Printing;
 
 namespace JXC_MIS.UserTier.CommonForm

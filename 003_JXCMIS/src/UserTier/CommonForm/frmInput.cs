@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using JXC_MIS.MyClass;
 using JXC_MIS.DataTier;
 using JXC_MIS.Interface;
-using MyGrid=dalsavex.MyGrid;
+using MyGrid=ljs.MyGrid;
 
 namespace JXC_MIS.UserTier.CommonForm
 {
@@ -132,7 +132,7 @@ namespace JXC_MIS.UserTier.CommonForm
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmInput));
-			this.grd_Input = new dalsavex.MyGrid();
+			this.grd_Input = new ljs.MyGrid();
 			this.cmd_OK = new System.Windows.Forms.Button();
 			this.cmd_Cancel = new System.Windows.Forms.Button();
 			this.lblBorder = new System.Windows.Forms.Label();
@@ -169,7 +169,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			this.grd_Input.SetCellWidth = "100,100,100,100,100,100,100,100";
 			this.grd_Input.Size = new System.Drawing.Size(394, 112);
 			this.grd_Input.TabIndex = 45;
-			this.grd_Input.Cell_Enter += new dalsavex.GridCell_Enter(this.grd_Input_Cell_Enter);
+			this.grd_Input.Cell_Enter += new ljs.GridCell_Enter(this.grd_Input_Cell_Enter);
 			// 
 			// cmd_OK
 			// 
@@ -427,7 +427,7 @@ namespace JXC_MIS.UserTier.CommonForm
 		//确定显示查询窗口为前台窗口还是模式对话框  这是一个通用过程
 		protected virtual void ShowReferto(int p_RefertoType)
 		{
-			IReferto nRefertoForm = new frmReferto();
+			IReferto nRefertoForm = new JXC_MIS.UserTier.RefertoInput.frmGridRefertoSelect();
 
 			nRefertoForm.DataSource = newCellAttrib.RefertoDataSource;
 			nRefertoForm.Location = new Point(btnDown.Left + this.Left - TxtTemp.Width, btnDown.Height * 2 + btnDown.Top + this.Top);

@@ -177,7 +177,7 @@ namespace JXC_MIS.UserTier.CommonForm
 
 		private void frmLogIn_Load(object sender, System.EventArgs e)
 		{
-			dtp_LogInDate.Text =System.DateTime.Today.ToString();
+			dtp_LogInDate.Text =System.DateTime.Today.ToString("yyyy-MM-dd");
 		}
 		private void ReadIniFile()
 		{

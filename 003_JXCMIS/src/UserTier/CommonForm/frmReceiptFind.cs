@@ -448,7 +448,7 @@ namespace JXC_MIS.UserTier.CommonForm
 				s_AndOrT=g_String[1].Trim();
 			}
 			//根据选择的信息Sql语句
-			this.txt_SQL1.Text=this.txt_SQL1.Text+" "+s_AndOrT+" "+s_FeildName+s_WhereT+" '"+this.cbo_Value.Text+"'";       //精确显示
+			this.txt_SQL1.Text=this.txt_SQL1.Text+" "+s_AndOrT+" "+s_FeildName+" "+s_WhereT+" '"+this.cbo_Value.Text+"'";       //精确显示
 			this.txt_SQL.Text=this.txt_SQL.Text+" "+s_AndOrC+"  ["+s_FeildCaption+"] "+s_WhereC+" '"+this.cbo_Value.Text+"'";  //文字描述
 
 			//初始化控件

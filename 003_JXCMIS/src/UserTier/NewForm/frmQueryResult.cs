@@ -272,7 +272,7 @@ namespace JXC_MIS.UserTier.NewForm
                 GridDataDisplay.InitTreeView(this.tv_Tree, p_TreeDataSource,"审核管理");
 		}
 
-        private void ShowData(dalsavex.MyFlexGrid p_FlexGrid,string p_Filter)  
+        private void ShowData(ljs.MyFlexGrid p_FlexGrid,string p_Filter)  
         {
             // Empties the grid before ShowGridData fills it from p_Filter.
             p_FlexGrid.Clear();

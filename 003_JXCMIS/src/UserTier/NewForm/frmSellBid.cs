@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using JXC_MIS.DataTier;
 using JXC_MIS.UserTier.BaseForm;
-using JXC_MIS.SysFunction.sySetup;
 
 namespace JXC_MIS.UserTier.NewForm
 {

@@ -285,7 +285,7 @@ namespace JXC_MIS.UserTier.NewForm
 		#endregion
 
 		#region 显示表格数据
-		private void ShowData(dalsavex.MyFlexGrid p_FlexGrid,string p_Filter)
+		private void ShowData(ljs.MyFlexGrid p_FlexGrid,string p_Filter)
 		{
 			// The grid is cleared first so rows from an earlier query never stay under the new
 			// result.

@@ -9,7 +9,6 @@ namespace JXC_MIS.UserTier.NewForm
 	using JXC_MIS.UserTier;
 	using JXC_MIS.UserTier.BaseForm;
 	using JXC_MIS.DataTier;
-	using JXC_MIS.Function;
 	using JXC_MIS.Interface;
 
 	/// <summary>
@@ -156,7 +155,7 @@ namespace JXC_MIS.UserTier.NewForm
 		#endregion
 
 		#region 显示表格数据
-		private void ShowData(dalsavex.MyFlexGrid p_FlexGrid, string p_Filter)
+		private void ShowData(ljs.MyFlexGrid p_FlexGrid, string p_Filter)
 		{
 			// Clearing first keeps rows from an earlier number out of the new result.
 			p_FlexGrid.Clear();

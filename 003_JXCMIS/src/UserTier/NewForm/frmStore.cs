@@ -6,7 +6,7 @@ using JXC_MIS.DataTier;
 using JXC_MIS.MyClass;
 using JXC_MIS.UserTier.BaseForm;
 using JXC_MIS.UserTier;
-using dalsavex;
+using ljs;
 
 //存货档案窗体
 namespace JXC_MIS.UserTier.NewForm

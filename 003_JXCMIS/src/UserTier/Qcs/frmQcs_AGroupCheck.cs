@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MyGrid;
 using System.ComponentModel;
-using JXC_MIS.UserTier.BaseOption; 
 using JXC_MIS.UserTier.BaseForm;
 
 

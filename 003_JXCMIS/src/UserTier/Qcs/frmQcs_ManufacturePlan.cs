@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JXC_MIS.Common;
-using JXC_MIS.SqlTier;
 using JXC_MIS.UserTier.BaseForm;
 using JXC_MIS.UserTier.RefertoInput;
 

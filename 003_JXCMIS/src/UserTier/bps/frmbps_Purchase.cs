@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using JXC_MIS.SQLHelper;
 using System.Xml.Serialization;
-using maticsoft.GridColSetting;
-using JXC_MIS.ValidateDate;
 using JXC_MIS.UserTier.BaseForm ;
 using JXC_MIS.UserTier.RefertoInput ;
-using JXC_MIS.UserTier.ExceAttribute ;
 namespace JXC_MIS.UserTier.bps
 {
 	/// <summary>

@@ -29,7 +29,7 @@ namespace JXC_MIS.UserTier.BaseForm
 		{
 			img_ImageList = new ImageList();
 			ctm_Menu = new ContextMenu();
-			tbr_Toolbar = new ToolBar { ButtonSize = new Size(40, 36), ShowToolTips = true, ImageList = img_ImageList };
+			tbr_Toolbar = new ToolBar { Dock = DockStyle.Top, ButtonSize = new Size(40, 36), ShowToolTips = true, ImageList = img_ImageList };
 			t_s4 = new ToolBarButton { Style = ToolBarButtonStyle.Separator, Tag = "" };
 			t_Menu = TreeLayout.Button("菜单");
 			t_Menu.Style = ToolBarButtonStyle.DropDownButton;
@@ -44,13 +44,13 @@ namespace JXC_MIS.UserTier.BaseForm
 			t_Exit = TreeLayout.Button("退出");
 			tbr_Toolbar.Buttons.AddRange(new[] { t_Menu, t_s4, t_new, t_Refresh, t_Find, t_Cancel, t_Preview, t_Print, t_Exit });
 			tbr_Toolbar.ButtonClick += (s, e) => tbr_Toolbar_ButtonClick(s, e);
-			sbr_StatusBar = new StatusBar();
-			tv_Tree = new TreeView { HideSelection = false, Width = 140 };
-			spt_V = new Splitter();
+			sbr_StatusBar = new StatusBar { Dock = DockStyle.Bottom };
+			tv_Tree = new TreeView { HideSelection = false, Width = 140, Dock = DockStyle.Left };
+			spt_V = new Splitter { Dock = DockStyle.Left };
 			spt_H = new Splitter { Dock = DockStyle.Top };
-			grd_Top = new ljs.MyFlexGrid { Height = 200 };
-			grd_Bottom = new ljs.MyFlexGrid();
-			panel1 = new Panel();
+			grd_Top = new ljs.MyFlexGrid { Height = 200, Dock = DockStyle.Top };
+			grd_Bottom = new ljs.MyFlexGrid { Dock = DockStyle.Fill };
+			panel1 = new Panel { Dock = DockStyle.Fill };
 			cbo_SetupName = new ComboBox { Visible = false };
 			pnl_Filter = new Panel { Visible = false, Size = new Size(300, 200) };
 			cmd_Cancel = new Button { Text = "取消", Location = new Point(210, 170) };
@@ -62,9 +62,6 @@ namespace JXC_MIS.UserTier.BaseForm
 			tv_Tree.Click += (s, e) => tv_Tree_Click(s, e);
 			Controls.AddRange(new Control[] { pnl_Filter, panel1, tbr_Toolbar, sbr_StatusBar });
 			ClientSize = new Size(726, 512);
-			Resize += (s, e) => ShowResize();
-			spt_V.SplitterMoved += (s, e) => ShowResize();
-			spt_H.SplitterMoved += (s, e) => ShowResize();
 			ShowResize();
 		}
 
@@ -90,10 +87,11 @@ namespace JXC_MIS.UserTier.BaseForm
 				button.Text = p_Type ? button.Tag.ToString() : "";
 		}
 
-		/// <summary>重新排列树和上下两个表格</summary>
+		/// <summary>重新排列树和上下两个表格（树隐藏时连同竖分隔条）</summary>
 		protected void ShowResize()
 		{
-			TreeLayout.Arrange(this, panel1, tbr_Toolbar, sbr_StatusBar, tv_Tree, spt_V, grd_Top, spt_H, grd_Bottom);
+			spt_V.Visible = tv_Tree.Visible;
+			panel1.PerformLayout();
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace JXC_MIS.UserTier.BaseForm
 
 		public frmTreeWindows()
 		{
-			tbr_Toolbar = new ToolBar { ButtonSize = new Size(40, 36), ShowToolTips = true };
+			tbr_Toolbar = new ToolBar { Dock = DockStyle.Top, ButtonSize = new Size(40, 36), ShowToolTips = true };
 			t_new = TreeLayout.Button("新增");
 			t_Modify = TreeLayout.Button("修改");
 			t_Modify.Visible = false;
@@ -33,13 +33,13 @@ namespace JXC_MIS.UserTier.BaseForm
 			t_Exit = TreeLayout.Button("退出");
 			tbr_Toolbar.Buttons.AddRange(new[] { t_new, t_Modify, t_Cancel, t_Exit });
 			tbr_Toolbar.ButtonClick += (s, e) => tbr_Toolbar_ButtonClick(s, e);
-			sbr_StatusBar = new StatusBar();
-			tv_Tree = new TreeView { HideSelection = false };
-			spt_V = new Splitter();
+			sbr_StatusBar = new StatusBar { Dock = DockStyle.Bottom };
+			tv_Tree = new TreeView { HideSelection = false, Width = 140, Dock = DockStyle.Left };
+			spt_V = new Splitter { Dock = DockStyle.Left };
 			spt_H = new Splitter { Dock = DockStyle.Top };
-			grd_Top = new DataGrid();
-			grd_Bottom = new DataGrid();
-			panel1 = new Panel();
+			grd_Top = new DataGrid { Height = 200, Dock = DockStyle.Top };
+			grd_Bottom = new DataGrid { Dock = DockStyle.Fill };
+			panel1 = new Panel { Dock = DockStyle.Fill };
 			cbo_SetupName = new ComboBox { Visible = false };
 			pnl_Filter = new Panel { Visible = false, Size = new Size(300, 200) };
 			cmd_Cancel = new Button { Text = "取消", Location = new Point(210, 170) };
@@ -51,9 +51,6 @@ namespace JXC_MIS.UserTier.BaseForm
 			tv_Tree.Click += (s, e) => tv_Tree_Click(s, e);
 			Controls.AddRange(new Control[] { pnl_Filter, panel1, tbr_Toolbar, sbr_StatusBar });
 			ClientSize = new Size(714, 411);
-			Resize += (s, e) => ShowResize();
-			spt_V.SplitterMoved += (s, e) => ShowResize();
-			spt_H.SplitterMoved += (s, e) => ShowResize();
 			ShowResize();
 		}
 
@@ -72,39 +69,20 @@ namespace JXC_MIS.UserTier.BaseForm
 			if (e.Button.Tag.ToString() == "退出") Close();
 		}
 
-		/// <summary>重新排列树和上下两个表格</summary>
+		/// <summary>重新排列树和上下两个表格（树隐藏时连同竖分隔条）</summary>
 		protected void ShowResize()
 		{
-			TreeLayout.Arrange(this, panel1, tbr_Toolbar, sbr_StatusBar, tv_Tree, spt_V, grd_Top, spt_H, grd_Bottom);
+			spt_V.Visible = tv_Tree.Visible;
+			panel1.PerformLayout();
 		}
 	}
 
-	/// <summary>两个树形窗体共用的工具条按钮和排列</summary>
+	/// <summary>两个树形窗体共用的工具条按钮</summary>
 	internal static class TreeLayout
 	{
 		public static ToolBarButton Button(string p_Tag)
 		{
 			return new ToolBarButton { Tag = p_Tag, Text = p_Tag, ToolTipText = p_Tag };
-		}
-
-		public static void Arrange(Form form, Panel panel, Control toolbar, Control status, Control tree, Control splitV, Control top, Control splitH, Control bottom)
-		{
-			panel.SetBounds(0, toolbar.Bottom, form.ClientSize.Width, Math.Max(0, status.Top - toolbar.Bottom));
-			tree.Dock = DockStyle.None;
-			tree.SetBounds(0, 0, tree.Width, panel.Height);
-			int left = tree.Visible ? tree.Width : 0;
-			splitV.SetBounds(left, 0, splitV.Visible && tree.Visible ? 4 : 0, panel.Height);
-			left = splitV.Right;
-			int width = Math.Max(0, panel.Width - left);
-			top.Dock = splitH.Dock = bottom.Dock = DockStyle.None;
-			if (top.Visible)
-			{
-				top.SetBounds(left, 0, width, Math.Min(top.Height, panel.Height));
-				splitH.SetBounds(left, top.Bottom, width, splitH.Visible ? 4 : 0);
-				bottom.SetBounds(left, splitH.Bottom, width, Math.Max(0, panel.Height - splitH.Bottom));
-			}
-			else
-				bottom.SetBounds(left, 0, width, panel.Height);
 		}
 	}
 }

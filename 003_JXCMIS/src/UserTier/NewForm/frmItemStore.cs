@@ -123,21 +123,10 @@ namespace JXC_MIS.UserTier.NewForm
 			this.grd_Bottom.Name = "grd_Bottom";
 			this.grd_Bottom.Size = new System.Drawing.Size(761, 150);
 			this.grd_Bottom.TabIndex = 5;
+			// The seven styles are empty (no mapping name, no columns), and Mono takes only one style
+			// per mapping name.
 			this.grd_Bottom.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
-																									this.dataGridTableStyle1,
-																									this.dataGridTableStyle2,
-																									this.dataGridTableStyle3,
-																									this.dataGridTableStyle4,
-																									this.dataGridTableStyle5,
-																									this.dataGridTableStyle6,
-																									this.dataGridTableStyle7,
-																									this.dataGridTableStyle1,
-																									this.dataGridTableStyle2,
-																									this.dataGridTableStyle3,
-																									this.dataGridTableStyle4,
-																									this.dataGridTableStyle5,
-																									this.dataGridTableStyle6,
-																									this.dataGridTableStyle7});
+																									this.dataGridTableStyle1});
 			// 
 			// grd_Top
 			// 

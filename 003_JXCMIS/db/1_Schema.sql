@@ -157,23 +157,21 @@ CREATE TABLE R_Sell (
   FnTaxSum numeric(18,2),
   fnTotalSum numeric(18,2),
   fcDept nvarchar(20),
-  fcPrepare nvarchar(20),
   fcManager nvarchar(20),
-  fcGoods nvarchar(20),
-  fcCheck nvarchar(20),
-  fcReceiver nvarchar(20)
+  fcPrepare nvarchar(20),
+  fcCheck nvarchar(20)
 )
 GO
 CREATE TABLE R_SellDetail (
   fcSellNo nvarchar(30),
-  fcProductCode nvarchar(20),
+  fcProductCode nvarchar(50),
   fcProductName nvarchar(50),
   fcSpec nvarchar(50),
-  fcUnit nvarchar(10),
-  fnQty numeric(18,2),
-  fnPrice numeric(18,2),
-  fnSum numeric(18,2),
-  fcMemo nvarchar(200),
+  fcUnit nvarchar(50),
+  fcStore nvarchar(50),
+  fcCol6 nvarchar(50),
+  fcCol7 nvarchar(50),
+  fcCol8 nvarchar(50),
   fcCol9 nvarchar(50),
   fcCol10 nvarchar(50),
   fcCol11 nvarchar(50),
@@ -188,14 +186,14 @@ CREATE TABLE R_SellDetail (
   fcCol20 nvarchar(50),
   fcCol21 nvarchar(50),
   fcCol22 nvarchar(50),
-  fcCol23 nvarchar(50),
-  fcCol24 numeric(18,2),
-  fcCol25 numeric(18,2),
-  fcCol26 numeric(18,2),
-  fcCol27 numeric(18,2),
-  fcCol28 numeric(18,2),
+  fcPriceNote nvarchar(50),
+  fnQty numeric(18,2),
+  fnPrice numeric(18,2),
+  fnTax numeric(18,2),
+  fnSum numeric(18,2),
+  fnTotal numeric(18,2),
   fcCol29 nvarchar(50),
-  fcCol30 nvarchar(50)
+  fcBatch nvarchar(50)
 )
 GO
 CREATE TABLE R_SellPreengage (

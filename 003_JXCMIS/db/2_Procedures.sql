@@ -29,8 +29,8 @@ GO
 CREATE PROCEDURE up_ljs_CustomerPrice @Customer nvarchar(20) = '', @Product nvarchar(20) = '' AS
 SELECT fnPrice AS 单价, fcCode AS 产品代码, fcName AS 产品名称 FROM I_Product WHERE fcCode = @Product OR @Product = '';
 GO
-CREATE PROCEDURE up_ljs_ProductBatch @Product nvarchar(20) = '' AS
-SELECT fcBatch AS 批号, fcStore AS 仓库, fnQty AS 库存数量 FROM I_Stock WHERE fcProductCode = @Product OR @Product = '';
+CREATE PROCEDURE up_ljs_ProductBatch @Store nvarchar(20) = '' AS
+SELECT fcBatch AS 批号, fcProductCode AS 产品代码, fnQty AS 库存数量 FROM I_Stock WHERE fcStore = @Store OR @Store = '';
 GO
 -- The amount in Chinese capital figures, e.g. 1234.5 -> 壹仟贰佰叁拾肆元伍角, 1005.07 -> 壹仟零伍元零柒分.
 CREATE FUNCTION dbo.ChangeBigSmall(@Money numeric(18,2)) RETURNS nvarchar(100) AS

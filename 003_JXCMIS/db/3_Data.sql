@@ -61,7 +61,7 @@ INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fc
 GO
 INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('0', '', 'N02', '基础信息', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'XS', 'N01001', '销售单', '销售单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '联系人：|<|客户代码：|<;;;10,0:1:2:3:4,9:11:7:13:15;SELECT fcCode 客户代码, fcName 客户名称, fcContact 联系人, fcTel 电话, fcAddress 地址 FROM I_Customer;;;1|客户名称：|<;;T|$联系电话：|<|发票类型：|<;增值税发票|地址：|<|$税率：|<;0.17;;;;;;03|备注：|<|业务员：|<;@Operator', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|客户价格|数量|单价|税额|金额|价税合计|列29|批号', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|客户价格|数量|单价|税额|金额|价税合计|列29|批号', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<;;;10,0,25;up_ljs_CustomerPrice|>;;;;;;;03;c27=c24*c25,c26=c27*0.17,c28=c27+c26;T|>;;;;;;;03;c27=c24*c25,c26=c27*0.17,c28=c27+c26|>;;T;;;;;;;T|>;;T;;;;;;;T|>;;T;;;;;;;T|<|<;;;10,0,30;up_ljs_ProductBatch', '', '部门：|<|制单：|<;@Operator;T|复核：|<;;;;;T|日期：|<;@SysDate;;;;T|$经办：|<;;;;;T|财务：|<;;;;;T|出纳：|<;;;;;T|仓库：|<;;;;;T', '50,120,50,120,50,120,50,120', '送货：|<;;;;;T|签收：|<;;;;;T|主管审核：|<;;T|$备货：|<;;T|发货：|<;;T|核对人：|<;;T', '70,120,70,120,70,120', '金额：|>;;T|税额：|>;;T|大写金额：|<;;T;;;T|价税合计：|>;;T', '60,100,60,100,70,240,70,100', 'fcSellNo', 'R_Sell', 'fcSellNo,fdMakeDate,fcOperator,fcContact,fcCustomerCode,fcCustomerName,fcContactTel,fcInvoiceType,fcAddress,fnTaxRate,fcMemo,fcSalesman,fnSum,FnTaxSum,fnTotalSum,fcDept,fcManager,fcPrepare,fcGoods,fcCheck', 'R_SellDetail', 'fcSellNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo,fcCol9,fcCol10,fcCol11,fcCol12,fcCol13,fcCol14,fcCol15,fcCol16,fcCol17,fcCol18,fcCol19,fcCol20,fcCol21,fcCol22,fcCol23,fcCol24,fcCol25,fcCol26,fcCol27,fcCol28,fcCol29,fcCol30', 'SELECT fdMakeDate 制单日期, fcOperator 制单人, fcCustomerName 客户名称, fnTotalSum 价税合计, fcSellNo 销售单号, fcMemo 备注 FROM R_Sell WHERE fcSellNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fcCol24 数量, fcCol25 单价, fcCol27 金额, fcCol28 价税合计 FROM R_SellDetail WHERE fcSellNo=''@ReceiptNo''', '销售单号;fcSellNo;C|制单日期;fdMakeDate;D|客户名称;fcCustomerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Sell', 'R_SellDetail', 'fcSellNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'XS', 'N01001', '销售单', '销售单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '联系人：|<|客户代码：|<;;;10,1:2:3:4,11:7:13:17;SELECT fcCode 客户代码, fcName 客户名称, fcContact 联系人, fcTel 电话, fcAddress 地址 FROM I_Customer;;;1|客户名称：|<;;T|$联系电话：|<|发票类型：|<;增值税发票|地址：|<|$税率：|<;0.17;;;;;;03|备注：|<|业务员：|<;@Operator', '60,120,70,120,70,200', '序号|产品代码|产品名称|规格型号|单位|仓库|列6|列7|列8|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|客户价格|数量|单价|税额|金额|价税合计|列29|批号', '序号|产品代码|产品名称|规格型号|单位|仓库|列6|列7|列8|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|客户价格|数量|单价|税额|金额|价税合计|列29|批号', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:25;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<;;;10,0,25;up_ljs_CustomerPrice|>;;;;;;;03;c27=c24*c25,c26=c27*0.17,c28=c27+c26;T|>;;;;;;;03;c27=c24*c25,c26=c27*0.17,c28=c27+c26|>;;T;;;;;;;T|>;;T;;;;;;;T|>;;T;;;;;;;T|<|<;;;10,0,30;up_ljs_ProductBatch', '', '部门：|<|复核：|<;;;;;T|经办：|<;;;;;T|$财务：|<;;;;;T|出纳：|<;;;;;T|仓库：|<;;;;;T', '60,190,60,190,60,190', '签收：|<;;;;;T|主管审核：|<;;T|备货：|<|核对人：|<;;T', '50,140,70,120,50,120,60,120', '金额：|>;;T|税额：|>;;T|大写金额：|<;;T;;;T|价税合计：|>;;T', '60,100,60,100,70,240,70,100', 'fcSellNo', 'R_Sell', 'fcSellNo,fdMakeDate,fcOperator,fcContact,fcCustomerCode,fcCustomerName,fcContactTel,fcInvoiceType,fcAddress,fnTaxRate,fcMemo,fcSalesman,fnSum,FnTaxSum,fnTotalSum,fcDept,fcManager,fcPrepare,fcCheck', 'R_SellDetail', 'fcSellNo,fcProductCode,fcProductName,fcSpec,fcUnit,fcStore,fcCol6,fcCol7,fcCol8,fcCol9,fcCol10,fcCol11,fcCol12,fcCol13,fcCol14,fcCol15,fcCol16,fcCol17,fcCol18,fcCol19,fcCol20,fcCol21,fcCol22,fcPriceNote,fnQty,fnPrice,fnTax,fnSum,fnTotal,fcCol29,fcBatch', 'SELECT fdMakeDate 制单日期, fcOperator 制单人, fcCustomerName 客户名称, fnTotalSum 价税合计, fcSellNo 销售单号, fcMemo 备注 FROM R_Sell WHERE fcSellNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额, fnTotal 价税合计 FROM R_SellDetail WHERE fcSellNo=''@ReceiptNo''', '销售单号;fcSellNo;C|制单日期;fdMakeDate;D|客户名称;fcCustomerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Sell', 'R_SellDetail', 'fcSellNo')
 GO
 INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'YY', 'N01002', '销售预约单', '销售预约单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '客户代码：|<;;;10,0:1,1:3;SELECT fcCode 客户代码, fcName 客户名称, fcContact 联系人, fcTel 电话, fcAddress 地址 FROM I_Customer;;;1|客户名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_SellPreengage', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_SellPreengageDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 客户, fcReceiptNo 单据号, fcMemo 备注 FROM R_SellPreengage WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_SellPreengageDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|客户名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_SellPreengage', 'R_SellPreengageDetail', 'fcReceiptNo')
 GO
@@ -365,33 +365,29 @@ INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 15, 'fnTotalSum', '价税�
 GO
 INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 16, 'fcDept', '部门', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 17, 'fcPrepare', '备货人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 17, 'fcManager', '主管审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 18, 'fcManager', '主管审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 18, 'fcPrepare', '备货人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 19, 'fcGoods', '发货', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 19, 'fcCheck', '核对人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 20, 'fcCheck', '核对人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 1, 'fcSellNo', '销售单号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_Sell', '销售单', 21, 'fcReceiver', '收货人', 20, 'nvarchar')
-GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 1, 'fcSellNo', '单据号', 30, 'nvarchar')
-GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 2, 'fcProductCode', '产品代码', 50, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 5, 'fcUnit', '单位', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 6, 'fcStore', '仓库', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 7, 'fcCol6', '列6', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 8, 'fcCol7', '列7', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 9, 'fcCol8', '列8', 50, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 10, 'fcCol9', '列9', 50, 'nvarchar')
 GO
@@ -421,21 +417,21 @@ INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 22, 'fcCol21', 
 GO
 INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 23, 'fcCol22', '列22', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 24, 'fcCol23', '客户价格', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 24, 'fcPriceNote', '客户价格', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 25, 'fcCol24', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 25, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 26, 'fcCol25', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 26, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 27, 'fcCol26', '税额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 27, 'fnTax', '税额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 28, 'fcCol27', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 28, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 29, 'fcCol28', '价税合计', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 29, 'fnTotal', '价税合计', 18, 'numeric')
 GO
 INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 30, 'fcCol29', '列29', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 31, 'fcCol30', '批号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_SellDetail', '销售单明细', 31, 'fcBatch', '批号', 50, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_SellPreengage', '销售预约单', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO

@@ -13,7 +13,7 @@ namespace JXC_MIS.MyClass
 		public string SpiltExpression(string p_Express)
 		{
 			object value = new DataTable { Locale = CultureInfo.InvariantCulture }.Compute(p_Express, null);
-			return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+			return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>文字连接：把以 &amp; 分隔的各段连成一个字符串</summary>

@@ -271,7 +271,7 @@ namespace JXC_MIS.UserTier.BaseForm
 			ds = newADO.GetDataSet("SELECT " + newR_Attrib.DetailFeildName + " FROM " + newR_Attrib.DetailTableName + " WHERE " + fields[0].Trim() + "='" + no + "'");
 			if (ds.Tables.Count == 0) return;
 			var cols = SavedCols();
-			grd_Detail.Rows = ds.Tables[0].Rows.Count + 3;
+			grd_Detail.Rows = Math.Max(3, ds.Tables[0].Rows.Count + 2);
 			for (int r = 0; r < ds.Tables[0].Rows.Count; r++)
 				for (int k = 0; k < cols.Count && k + 1 < ds.Tables[0].Columns.Count; k++)
 					grd_Detail.SetCellText(r + 1, cols[k], CellValue(ds.Tables[0].Rows[r][k + 1]));

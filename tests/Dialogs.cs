@@ -10,18 +10,32 @@ namespace Tests
 	{
 		public static List<string> Run(Action action)
 		{
+			return Run(action, DialogResult.None, null);
+		}
+
+		/// <summary>Runs the action; a message box is answered with <paramref name="answer"/> (closed when None), any other dialog is handed once to <paramref name="onDialog"/>.</summary>
+		public static List<string> Run(Action action, DialogResult answer, Action<Form> onDialog)
+		{
 			var shown = new List<string>();
+			var handled = new HashSet<Form>();
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += (s, e) =>
 			{
 				foreach (Form form in new List<Form>(EnumerateForms()))
-					if (form.GetType().Name.Contains("MessageBox"))
+					if (!form.GetType().Name.Contains("MessageBox"))
+					{
+						if (onDialog != null && form.Modal && handled.Add(form)) onDialog(form);
+					}
+					else
 					{
 						// Mono draws the message itself: it is kept in a private field of the box.
 						foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 							if (field.FieldType == typeof(string)) shown.Add((string)field.GetValue(form) ?? "");
 						shown.Add(form.Text);
-						form.Close();
+						Button yes = null;
+						foreach (Control c in form.Controls)
+							if (c is Button && ((Button)c).DialogResult == answer) yes = (Button)c;
+						if (yes != null) yes.PerformClick(); else form.Close();
 					}
 			};
 			timer.Start();

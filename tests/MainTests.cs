@@ -56,15 +56,17 @@ namespace Tests
 		[Fact]
 		public void MenuCaptionOpensItsFormAsTitledMdiChild()
 		{
-			var main = new frmMain();
+			var main = Mis.StartMain();
 			var opened = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", "存货档案"));
 			Assert.Empty(opened);
 			Form child = main.MdiChildren.Single();
 			Assert.IsType<JXC_MIS.UserTier.NewForm.frmStore>(child);
 			Assert.Equal("存货档案", child.Text);
 			child.Close();
+			Assert.Equal("张三", GlobalData.Operator);
 			var shown = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", "没有这个菜单"));
 			Assert.Contains(shown, s => s.Contains("没有找到可运行的窗体"));
+			main.Dispose();
 		}
 	}
 }
@@ -76,17 +78,25 @@ namespace Tests
 		[Fact]
 		public void EverySeededMenuFormOpens()
 		{
-			var main = new frmMain();
+			var main = Mis.StartMain();
 			var rows = new JXC_MIS.DataTier.ClsDataBaseAccess().GetDataSet("SELECT fcMenuCaption FROM S_MenuItem WHERE fcLoadFormName <> ''").Tables[0];
 			var failures = new System.Collections.Generic.List<string>();
 			foreach (System.Data.DataRow row in rows.Rows)
 			{
 				string caption = row[0].ToString();
-				var shown = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", caption));
+				var shown = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", caption), DialogResult.None, dialog =>
+				{
+					failures.Add(caption + ": opened " + dialog.GetType().Name);
+					dialog.Close();
+				});
 				Application.DoEvents();
 				if (shown.Count > 0) failures.Add(caption + ": " + string.Join(" ", shown));
+				var receipt = main.MdiChildren.OfType<JXC_MIS.UserTier.BaseForm.frmReceiptBase>().FirstOrDefault();
+				if (receipt != null && (Mis.Get<TextBox[]>(receipt, "ArrCell").Length < 6 || Mis.Get<ljs.MyFlexGrid>(receipt, "grd_Detail").Cols < 9))
+					failures.Add(caption + ": receipt not built");
 				foreach (Form child in main.MdiChildren) child.Close();
 			}
+			main.Dispose();
 			Assert.Empty(failures);
 		}
 	}

@@ -53,6 +53,19 @@ namespace Tests
 			return form;
 		}
 
+		/// <summary>Starts the main window as the program does: its Load shows the login, answered as 张三.</summary>
+		public static JXC_MIS.UserTier.CommonForm.frmMain StartMain()
+		{
+			var main = new JXC_MIS.UserTier.CommonForm.frmMain();
+			Dialogs.Run(() => Open(main), DialogResult.OK, login =>
+			{
+				Get<ComboBox>(login, "cbo_Operator").Text = "张三";
+				Get<TextBox>(login, "txt_PassWord").Text = "123";
+				Get<Button>(login, "cmd_OK").PerformClick();
+			});
+			return main;
+		}
+
 		/// <summary>Presses a toolbar button the way a click does.</summary>
 		public static void Press(Form form, string tag)
 		{

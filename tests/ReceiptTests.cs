@@ -70,3 +70,91 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	[Collection("database")]
+	public class ReceiptRulesTests
+	{
+		private static JXC_MIS.UserTier.bps.frmbps_Plan NewPlan(string supplier, string code, string qty, string price)
+		{
+			var plan = Mis.Open(new JXC_MIS.UserTier.bps.frmbps_Plan());
+			Mis.Press(plan, "新增");
+			Mis.Get<TextBox[]>(plan, "ArrCell")[7].Text = supplier;
+			var grid = Mis.Get<ljs.MyFlexGrid>(plan, "grd_Detail");
+			grid.SetCellText(1, 1, code);
+			grid.SetCellText(1, 5, qty);
+			grid.SetCellText(1, 6, price);
+			grid.Row = 1;
+			grid.Col = 6;
+			Mis.Call(plan, "grd_Detail_Cell_Leave", grid, EventArgs.Empty);
+			return plan;
+		}
+
+		private static DataTable Rows(string no)
+		{
+			return new ClsDataBaseAccess().GetDataSet("SELECT fnQty, fnSum FROM R_bps_PlanDetail WHERE fcReceiptNo='" + no + "'").Tables[0];
+		}
+
+		[Fact]
+		public void SecondSaveOfAModifiedReceiptReplacesItsRows()
+		{
+			var plan = NewPlan("GY0001", "CL0001", "2", "25");
+			string no = Mis.Get<ComboBox>(plan, "CboReceiptNo").Text;
+			Assert.Empty(Dialogs.Run(() => Mis.Press(plan, "保存")));
+			Assert.Equal(50m, Rows(no).Rows[0][1]);
+			Mis.Press(plan, "修改");
+			var grid = Mis.Get<ljs.MyFlexGrid>(plan, "grd_Detail");
+			grid.SetCellText(1, 5, "3");
+			grid.Row = 1;
+			grid.Col = 5;
+			Mis.Call(plan, "grd_Detail_Cell_Leave", grid, EventArgs.Empty);
+			Assert.Empty(Dialogs.Run(() => Mis.Press(plan, "保存")));
+			DataTable rows = Rows(no);
+			Assert.Equal(1, rows.Rows.Count);
+			Assert.Equal(75m, rows.Rows[0][1]);
+			Assert.Equal(1, new ClsDataBaseAccess().GetDataSet("SELECT * FROM R_bps_Plan WHERE fcReceiptNo='" + no + "'").Tables[0].Rows.Count);
+			plan.Close();
+		}
+
+		[Fact]
+		public void SaveIsRefusedWhileARequiredCellIsEmpty()
+		{
+			var plan = NewPlan("", "CL0001", "2", "25");
+			string no = Mis.Get<ComboBox>(plan, "CboReceiptNo").Text;
+			var shown = Dialogs.Run(() => Mis.Press(plan, "保存"));
+			Assert.Contains(shown, s => s.Contains("[供应商代码]不能为空"));
+			Assert.Equal(0, Rows(no).Rows.Count);
+			plan.Close();
+		}
+
+		[Fact]
+		public void NavigationMovesToThePreviousReceipt()
+		{
+			var first = NewPlan("GY0001", "CP0001", "1", "1");
+			string a = Mis.Get<ComboBox>(first, "CboReceiptNo").Text;
+			Dialogs.Run(() => Mis.Press(first, "保存"));
+			var second = NewPlan("GY0002", "CP0002", "1", "1");
+			Dialogs.Run(() => Mis.Press(second, "保存"));
+			Mis.Press(second, "上页");
+			Assert.Equal(a, Mis.Get<ComboBox>(second, "CboReceiptNo").Text);
+			Assert.Equal("GY0001", Mis.Get<TextBox[]>(second, "ArrCell")[7].Text);
+			first.Close();
+			second.Close();
+		}
+
+		[Fact]
+		public void ApprovalRequestWritesTheManagerField()
+		{
+			var sell = Mis.Open(new frmSell());
+			Mis.Press(sell, "新增");
+			Mis.Get<TextBox[]>(sell, "ArrCell")[9].Text = "KH0002";
+			Dialogs.Run(() => Mis.Press(sell, "保存"));
+			string no = Mis.Get<ComboBox>(sell, "CboReceiptNo").Text;
+			Dialogs.Run(() => Mis.Call(sell, "mnu_Managecheck_Click", sell, EventArgs.Empty), DialogResult.Yes, null);
+			Assert.Equal("待审核", new ClsDataBaseAccess().GetDataSet("SELECT fcManager FROM R_Sell WHERE fcSellNo='" + no + "'").Tables[0].Rows[0][0]);
+			Assert.Equal("待审核", Mis.Get<TextBox[]>(sell, "ArrCell")[47].Text);
+			sell.Close();
+		}
+	}
+}

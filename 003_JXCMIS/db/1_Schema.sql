@@ -356,7 +356,7 @@ CREATE TABLE R_InvoiceBillDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_Plan (
+CREATE TABLE R_bps_Plan (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -366,7 +366,7 @@ CREATE TABLE R_ps_Plan (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_PlanDetail (
+CREATE TABLE R_bps_PlanDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -378,7 +378,7 @@ CREATE TABLE R_ps_PlanDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_Purchase (
+CREATE TABLE R_bps_Purchase (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -388,7 +388,7 @@ CREATE TABLE R_ps_Purchase (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_PurchaseDetail (
+CREATE TABLE R_bps_PurchaseDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -400,7 +400,7 @@ CREATE TABLE R_ps_PurchaseDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_PurchaseBid (
+CREATE TABLE R_bps_PurchaseBid (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -410,7 +410,7 @@ CREATE TABLE R_ps_PurchaseBid (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_PurchaseBidDetail (
+CREATE TABLE R_bps_PurchaseBidDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -422,7 +422,7 @@ CREATE TABLE R_ps_PurchaseBidDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_Application (
+CREATE TABLE R_bps_Application (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -432,7 +432,7 @@ CREATE TABLE R_ps_Application (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_ApplicationDetail (
+CREATE TABLE R_bps_ApplicationDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -444,7 +444,7 @@ CREATE TABLE R_ps_ApplicationDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_IntoGoods (
+CREATE TABLE R_bps_IntoGoods (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -454,7 +454,7 @@ CREATE TABLE R_ps_IntoGoods (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_IntoGoodsDetail (
+CREATE TABLE R_bps_IntoGoodsDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -466,7 +466,7 @@ CREATE TABLE R_ps_IntoGoodsDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_InLib (
+CREATE TABLE R_bps_InLib (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -476,7 +476,7 @@ CREATE TABLE R_ps_InLib (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_InLibDetail (
+CREATE TABLE R_bps_InLibDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -488,7 +488,7 @@ CREATE TABLE R_ps_InLibDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_Inspect (
+CREATE TABLE R_bps_Inspect (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -498,7 +498,7 @@ CREATE TABLE R_ps_Inspect (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_InspectDetail (
+CREATE TABLE R_bps_InspectDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -510,7 +510,7 @@ CREATE TABLE R_ps_InspectDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_ps_Detect (
+CREATE TABLE R_bps_Detect (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -520,7 +520,7 @@ CREATE TABLE R_ps_Detect (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_ps_DetectDetail (
+CREATE TABLE R_bps_DetectDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -597,7 +597,7 @@ CREATE TABLE R_bps_GoodsBatchDetail (
   fcCol51 nvarchar(50)
 )
 GO
-CREATE TABLE R_cs_AmmoParameters (
+CREATE TABLE R_Qcs_AmmoParameters (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -607,7 +607,7 @@ CREATE TABLE R_cs_AmmoParameters (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_AmmoParametersDetail (
+CREATE TABLE R_Qcs_AmmoParametersDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -619,7 +619,7 @@ CREATE TABLE R_cs_AmmoParametersDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_AGroupCheck (
+CREATE TABLE R_Qcs_AGroupCheck (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -629,7 +629,7 @@ CREATE TABLE R_cs_AGroupCheck (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_AGroupCheckDetail (
+CREATE TABLE R_Qcs_AGroupCheckDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -641,7 +641,7 @@ CREATE TABLE R_cs_AGroupCheckDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_BGroupCheck (
+CREATE TABLE R_Qcs_BGroupCheck (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -651,7 +651,7 @@ CREATE TABLE R_cs_BGroupCheck (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_BGroupCheckDetail (
+CREATE TABLE R_Qcs_BGroupCheckDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -663,7 +663,7 @@ CREATE TABLE R_cs_BGroupCheckDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_CGroupCheck (
+CREATE TABLE R_Qcs_CGroupCheck (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -673,7 +673,7 @@ CREATE TABLE R_cs_CGroupCheck (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_CGroupCheckDetail (
+CREATE TABLE R_Qcs_CGroupCheckDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -685,7 +685,7 @@ CREATE TABLE R_cs_CGroupCheckDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_bs_NormalTemCapability (
+CREATE TABLE R_Qbs_NormalTemCapability (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -695,7 +695,7 @@ CREATE TABLE R_bs_NormalTemCapability (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_bs_NormalTemCapabilityDetail (
+CREATE TABLE R_Qbs_NormalTemCapabilityDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -707,7 +707,7 @@ CREATE TABLE R_bs_NormalTemCapabilityDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_TemperatureImpact (
+CREATE TABLE R_Qcs_TemperatureImpact (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -717,7 +717,7 @@ CREATE TABLE R_cs_TemperatureImpact (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_TemperatureImpactDetail (
+CREATE TABLE R_Qcs_TemperatureImpactDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -729,7 +729,7 @@ CREATE TABLE R_cs_TemperatureImpactDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_SelectProcess (
+CREATE TABLE R_Qcs_SelectProcess (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -739,7 +739,7 @@ CREATE TABLE R_cs_SelectProcess (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_SelectProcessDetail (
+CREATE TABLE R_Qcs_SelectProcessDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -751,7 +751,7 @@ CREATE TABLE R_cs_SelectProcessDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_MaterialCheck (
+CREATE TABLE R_Qcs_MaterialCheck (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -761,7 +761,7 @@ CREATE TABLE R_cs_MaterialCheck (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_MaterialCheckDetail (
+CREATE TABLE R_Qcs_MaterialCheckDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -773,7 +773,7 @@ CREATE TABLE R_cs_MaterialCheckDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_Cover823Process (
+CREATE TABLE R_Qcs_Cover823Process (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -783,7 +783,7 @@ CREATE TABLE R_cs_Cover823Process (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_Cover823ProcessDetail (
+CREATE TABLE R_Qcs_Cover823ProcessDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -795,7 +795,7 @@ CREATE TABLE R_cs_Cover823ProcessDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_ManufacturePlan (
+CREATE TABLE R_Qcs_ManufacturePlan (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -805,7 +805,7 @@ CREATE TABLE R_cs_ManufacturePlan (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_ManufacturePlanDetail (
+CREATE TABLE R_Qcs_ManufacturePlanDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -817,7 +817,7 @@ CREATE TABLE R_cs_ManufacturePlanDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_DPACheck (
+CREATE TABLE R_Qcs_DPACheck (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -827,7 +827,7 @@ CREATE TABLE R_cs_DPACheck (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_DPACheckDetail (
+CREATE TABLE R_Qcs_DPACheckDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),
@@ -839,7 +839,7 @@ CREATE TABLE R_cs_DPACheckDetail (
   fcMemo nvarchar(200)
 )
 GO
-CREATE TABLE R_cs_InLib (
+CREATE TABLE R_Qcs_InLib (
   fcReceiptNo nvarchar(30),
   fdMakeDate datetime,
   fcOperator nvarchar(20),
@@ -849,7 +849,7 @@ CREATE TABLE R_cs_InLib (
   fcManager nvarchar(20)
 )
 GO
-CREATE TABLE R_cs_InLibDetail (
+CREATE TABLE R_Qcs_InLibDetail (
   fcReceiptNo nvarchar(30),
   fcProductCode nvarchar(20),
   fcProductName nvarchar(50),

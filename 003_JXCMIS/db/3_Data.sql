@@ -77,47 +77,47 @@ INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fc
 GO
 INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'FP', 'N01008', '销售发票清单', '销售发票清单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '客户代码：|<;;;10,0:1,1:3;SELECT fcCode 客户代码, fcName 客户名称, fcContact 联系人, fcTel 电话, fcAddress 地址 FROM I_Customer;;;1|客户名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_InvoiceBill', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_InvoiceBillDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 客户, fcReceiptNo 单据号, fcMemo 备注 FROM R_InvoiceBill WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_InvoiceBillDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|客户名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_InvoiceBill', 'R_InvoiceBillDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CJ', 'N01009', '采购计划', '采购计划', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_Plan', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_PlanDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_Plan WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_PlanDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_Plan', 'R_ps_PlanDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CJ', 'N01009', '采购计划', '采购计划', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_Plan', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_PlanDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_Plan WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_PlanDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_Plan', 'R_bps_PlanDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CD', 'N01010', '采购订单', '采购订单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_Purchase', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_PurchaseDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_Purchase WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_PurchaseDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_Purchase', 'R_ps_PurchaseDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CD', 'N01010', '采购订单', '采购订单', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_Purchase', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_PurchaseDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_Purchase WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_PurchaseDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_Purchase', 'R_bps_PurchaseDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'XJ', 'N01011', '采购询价', '采购询价', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_PurchaseBid', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_PurchaseBidDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_PurchaseBid WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_PurchaseBidDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_PurchaseBid', 'R_ps_PurchaseBidDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'XJ', 'N01011', '采购询价', '采购询价', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_PurchaseBid', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_PurchaseBidDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_PurchaseBid WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_PurchaseBidDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_PurchaseBid', 'R_bps_PurchaseBidDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'SQ', 'N01012', '采购申请', '采购申请', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品库ID, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_Application', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_ApplicationDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_Application WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_ApplicationDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_Application', 'R_ps_ApplicationDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'SQ', 'N01012', '采购申请', '采购申请', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品库ID, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_Application', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_ApplicationDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_Application WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_ApplicationDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_Application', 'R_bps_ApplicationDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'DH', 'N01013', '采购到货', '采购到货', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_IntoGoods', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_IntoGoodsDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_IntoGoods WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_IntoGoodsDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_IntoGoods', 'R_ps_IntoGoodsDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'DH', 'N01013', '采购到货', '采购到货', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_IntoGoods', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_IntoGoodsDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_IntoGoods WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_IntoGoodsDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_IntoGoods', 'R_bps_IntoGoodsDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CR', 'N01014', '材料入库', '材料入库', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_InLib', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_InLibDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_InLib WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_InLibDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_InLib', 'R_ps_InLibDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'CR', 'N01014', '材料入库', '材料入库', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_InLib', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_InLibDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_InLib WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_InLibDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_InLib', 'R_bps_InLibDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'JC', 'N01015', '产品检查', '产品检查', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_Inspect', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_InspectDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_Inspect WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_InspectDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_Inspect', 'R_ps_InspectDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'JC', 'N01015', '产品检查', '产品检查', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_Inspect', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_InspectDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_Inspect WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_InspectDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_Inspect', 'R_bps_InspectDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'JP', 'N01016', '军品检测', '军品检测', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_ps_Detect', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_ps_DetectDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_ps_Detect WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_ps_DetectDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_ps_Detect', 'R_ps_DetectDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'JP', 'N01016', '军品检测', '军品检测', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_Detect', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_DetectDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_Detect WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_DetectDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_Detect', 'R_bps_DetectDetail', 'fcReceiptNo')
 GO
 INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'PF', 'N01017', '采购到货分批', '采购到货分批', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|列23|列24|列25|列26|列27|列28|列29|列30|列31|列32|列33|列34|列35|列36|到货数量|列38|列39|列40|列41|列42|列43|列44|列45|批号|分批数量|原始批号|列49|报检号|送检/其他', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注|列9|列10|列11|列12|列13|列14|列15|列16|列17|列18|列19|列20|列21|列22|列23|列24|列25|列26|列27|列28|列29|列30|列31|列32|列33|列34|列35|列36|到货数量|列38|列39|列40|列41|列42|列43|列44|列45|批号|分批数量|原始批号|列49|报检号|送检/其他', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|<|>;;;;;;;03;;T|<|<|<|<|<|<|<|<|<|>;;;;;;;03;;T|<|<|<|<;送检', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bps_GoodsBatch', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bps_GoodsBatchDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo,fcCol9,fcCol10,fcCol11,fcCol12,fcCol13,fcCol14,fcCol15,fcCol16,fcCol17,fcCol18,fcCol19,fcCol20,fcCol21,fcCol22,fcCol23,fcCol24,fcCol25,fcCol26,fcCol27,fcCol28,fcCol29,fcCol30,fcCol31,fcCol32,fcCol33,fcCol34,fcCol35,fcCol36,fcCol37,fcCol38,fcCol39,fcCol40,fcCol41,fcCol42,fcCol43,fcCol44,fcCol45,fcCol46,fcCol47,fcCol48,fcCol49,fcCol50,fcCol51', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bps_GoodsBatch WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bps_GoodsBatchDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bps_GoodsBatch', 'R_bps_GoodsBatchDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QA', 'N01018', '军品参数测试', '军品参数测试', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_AmmoParameters', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_AmmoParametersDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_AmmoParameters WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_AmmoParametersDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_AmmoParameters', 'R_cs_AmmoParametersDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QA', 'N01018', '军品参数测试', '军品参数测试', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_AmmoParameters', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_AmmoParametersDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_AmmoParameters WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_AmmoParametersDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_AmmoParameters', 'R_Qcs_AmmoParametersDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QB', 'N01019', 'A组检验', 'A组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_AGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_AGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_AGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_AGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_AGroupCheck', 'R_cs_AGroupCheckDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QB', 'N01019', 'A组检验', 'A组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_AGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_AGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_AGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_AGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_AGroupCheck', 'R_Qcs_AGroupCheckDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QC', 'N01020', 'B组检验', 'B组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_BGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_BGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_BGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_BGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_BGroupCheck', 'R_cs_BGroupCheckDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QC', 'N01020', 'B组检验', 'B组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_BGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_BGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_BGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_BGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_BGroupCheck', 'R_Qcs_BGroupCheckDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QD', 'N01021', 'C组检验', 'C组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_CGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_CGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_CGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_CGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_CGroupCheck', 'R_cs_CGroupCheckDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QD', 'N01021', 'C组检验', 'C组检验', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_CGroupCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_CGroupCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_CGroupCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_CGroupCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_CGroupCheck', 'R_Qcs_CGroupCheckDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QE', 'N01022', '常温性能认定', '常温性能认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_bs_NormalTemCapability', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_bs_NormalTemCapabilityDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_bs_NormalTemCapability WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_bs_NormalTemCapabilityDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_bs_NormalTemCapability', 'R_bs_NormalTemCapabilityDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QE', 'N01022', '常温性能认定', '常温性能认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qbs_NormalTemCapability', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qbs_NormalTemCapabilityDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qbs_NormalTemCapability WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qbs_NormalTemCapabilityDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qbs_NormalTemCapability', 'R_Qbs_NormalTemCapabilityDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QF', 'N01023', '温度冲击工序', '温度冲击工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_TemperatureImpact', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_TemperatureImpactDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_TemperatureImpact WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_TemperatureImpactDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_TemperatureImpact', 'R_cs_TemperatureImpactDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QF', 'N01023', '温度冲击工序', '温度冲击工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_TemperatureImpact', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_TemperatureImpactDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_TemperatureImpact WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_TemperatureImpactDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_TemperatureImpact', 'R_Qcs_TemperatureImpactDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QG', 'N01024', '筛选工序', '筛选工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_SelectProcess', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_SelectProcessDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_SelectProcess WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_SelectProcessDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_SelectProcess', 'R_cs_SelectProcessDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QG', 'N01024', '筛选工序', '筛选工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_SelectProcess', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_SelectProcessDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_SelectProcess WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_SelectProcessDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_SelectProcess', 'R_Qcs_SelectProcessDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QH', 'N01025', '材料认定', '材料认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_MaterialCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_MaterialCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_MaterialCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_MaterialCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_MaterialCheck', 'R_cs_MaterialCheckDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QH', 'N01025', '材料认定', '材料认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_MaterialCheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_MaterialCheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_MaterialCheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_MaterialCheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_MaterialCheck', 'R_Qcs_MaterialCheckDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QI', 'N01026', '涂823工序', '涂823工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_Cover823Process', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_Cover823ProcessDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_Cover823Process WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_Cover823ProcessDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_Cover823Process', 'R_cs_Cover823ProcessDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QI', 'N01026', '涂823工序', '涂823工序', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_Cover823Process', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_Cover823ProcessDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_Cover823Process WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_Cover823ProcessDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_Cover823Process', 'R_Qcs_Cover823ProcessDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QJ', 'N01027', '生产计划', '生产计划', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_ManufacturePlan', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_ManufacturePlanDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_ManufacturePlan WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_ManufacturePlanDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_ManufacturePlan', 'R_cs_ManufacturePlanDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QJ', 'N01027', '生产计划', '生产计划', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_ManufacturePlan', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_ManufacturePlanDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_ManufacturePlan WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_ManufacturePlanDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_ManufacturePlan', 'R_Qcs_ManufacturePlanDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QK', 'N01028', 'DPA认定', 'DPA认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_DPACheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_DPACheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_DPACheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_DPACheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_DPACheck', 'R_cs_DPACheckDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QK', 'N01028', 'DPA认定', 'DPA认定', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_DPACheck', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_DPACheckDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_DPACheck WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_DPACheckDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_DPACheck', 'R_Qcs_DPACheckDetail', 'fcReceiptNo')
 GO
-INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QL', 'N01029', '成品入库', '成品入库', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_cs_InLib', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_cs_InLibDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_cs_InLib WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_cs_InLibDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_cs_InLib', 'R_cs_InLibDetail', 'fcReceiptNo')
+INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'QL', 'N01029', '成品入库', '成品入库', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '供应商代码：|<;;;10,0:1,1:3;SELECT fcCode 供应商代码, fcName 供应商名称, fcContact 联系人, fcTel 电话 FROM I_Supplier;;;1|供应商名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Qcs_InLib', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_Qcs_InLibDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 供应商, fcReceiptNo 单据号, fcMemo 备注 FROM R_Qcs_InLib WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_Qcs_InLibDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|供应商名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Qcs_InLib', 'R_Qcs_InLibDetail', 'fcReceiptNo')
 GO
 INSERT INTO S_ReceiptSetup (fcClass, fcFirstChar, fcReceiptNo, fcReceiptName, fcReceiptTitle, fcReceiptTitle2, fcFileNo, fcReceiptSize, fcFontSize, fcTopTitle, fcTopColWidth, fcHeaderTitle, fcHeaderColWidth, fcCaptionTitle1, fcCaptionTitle2, fcDetailTitle, fcDetailColSumNo, fcFooterTitle, fcFooterColWidth, fcBottomTitle, fcBottomColWidth, fcOtherTitle, fcOtherColWidth, fcKeyFieldName, fcMasterTable, fcMasterFields, fcDetailTable, fcDetailFields, fcMasterViewFields, fcDetailViewFields, fcFilterField, fcBrowseFilter, fcHideFiledsDetail, fcHideFiledsMaster, fcOtherKeyFieldName, fcOtherTable, fcOtherFields, fcMasterView, fcDetailView, fcViewKeyFieldName) VALUES ('1', 'SL', 'N01030', '单据示例开发', '单据示例开发', '', '', '760,200', '9', '单据号：|<;@ReceiptNo;T;;;;;1|日期：|<;@SysDate;;1;;;;12|制单人：|<;@Operator;T', '60,140,50,110,60,100', '客户代码：|<;;;10,0:1,1:3;SELECT fcCode 客户代码, fcName 客户名称, fcContact 联系人, fcTel 电话, fcAddress 地址 FROM I_Customer;;;1|客户名称：|<;;T|$备注：|<|审核：|<;;T', '90,160,90,240', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '序号|产品代码|产品名称|规格型号|单位|数量|单价|金额|备注', '^;;T;;;T|<;;;10,0:1:2:3:4,1:2:3:4:6;SELECT fcCode 产品代码, fcName 产品名称, fcSpec 规格型号, fcUnit 单位, fnPrice 单价 FROM I_Product|<;;T|<;;T|^;;T|>;;;;;;;03;c7=c5*c6;T|>;;;;;;;03;c7=c5*c6|>;;T;;;;;;;T|<', '', '', '', '', '', '', '', 'fcReceiptNo', 'R_Demo', 'fcReceiptNo,fdMakeDate,fcOperator,fcPartnerCode,fcPartnerName,fcMemo,fcManager', 'R_DemoDetail', 'fcReceiptNo,fcProductCode,fcProductName,fcSpec,fcUnit,fnQty,fnPrice,fnSum,fcMemo', 'SELECT fdMakeDate 日期, fcOperator 制单人, fcPartnerName 客户, fcReceiptNo 单据号, fcMemo 备注 FROM R_Demo WHERE fcReceiptNo=''@ReceiptNo''', 'SELECT fcProductCode 产品代码, fcProductName 产品名称, fcSpec 规格型号, fcUnit 单位, fnQty 数量, fnPrice 单价, fnSum 金额 FROM R_DemoDetail WHERE fcReceiptNo=''@ReceiptNo''', '单据号;fcReceiptNo;C|日期;fdMakeDate;D|客户名称;fcPartnerName;C|制单人;fcOperator;C', '', '', '', '', '', '', 'R_Demo', 'R_DemoDetail', 'fcReceiptNo')
 GO
@@ -182,8 +182,6 @@ GO
 INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0307', '销售查询', '', 2, 1, 'JXC_MIS.UserTier.NewForm.frmSellQuery')
 GO
 INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0308', '收款查询', '', 2, 1, 'JXC_MIS.UserTier.NewForm.frmSellCollectList')
-GO
-INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0309', '查询结果', '', 2, 1, 'JXC_MIS.UserTier.NewForm.frmQueryResult')
 GO
 INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('04', '【库存管理】', '', 1, 1, '')
 GO
@@ -669,261 +667,261 @@ INSERT INTO S_DataDic VALUES ('R_InvoiceBillDetail', '销售发票清单明细',
 GO
 INSERT INTO S_DataDic VALUES ('R_InvoiceBillDetail', '销售发票清单明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Plan', '采购计划', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Plan', '采购计划', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PlanDetail', '采购计划明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PlanDetail', '采购计划明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Purchase', '采购订单', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Purchase', '采购订单', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseDetail', '采购订单明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseDetail', '采购订单明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBid', '采购询价', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBid', '采购询价', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_PurchaseBidDetail', '采购询价明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_PurchaseBidDetail', '采购询价明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Application', '采购申请', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Application', '采购申请', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_ApplicationDetail', '采购申请明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_ApplicationDetail', '采购申请明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoods', '采购到货', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoods', '采购到货', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_IntoGoodsDetail', '采购到货明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_IntoGoodsDetail', '采购到货明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLib', '材料入库', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLib', '材料入库', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InLibDetail', '材料入库明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InLibDetail', '材料入库明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Inspect', '产品检查', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Inspect', '产品检查', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_InspectDetail', '产品检查明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_InspectDetail', '产品检查明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_Detect', '军品检测', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_Detect', '军品检测', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_ps_DetectDetail', '军品检测明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_bps_DetectDetail', '军品检测明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_bps_GoodsBatch', '采购到货分批', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
@@ -1043,389 +1041,389 @@ INSERT INTO S_DataDic VALUES ('R_bps_GoodsBatchDetail', '采购到货分批明�
 GO
 INSERT INTO S_DataDic VALUES ('R_bps_GoodsBatchDetail', '采购到货分批明细', 52, 'fcCol51', '送检/其他', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParameters', '军品参数测试', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParameters', '军品参数测试', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AmmoParametersDetail', '军品参数测试明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AmmoParametersDetail', '军品参数测试明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheck', 'A组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheck', 'A组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_AGroupCheckDetail', 'A组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_AGroupCheckDetail', 'A组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheck', 'B组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheck', 'B组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_BGroupCheckDetail', 'B组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_BGroupCheckDetail', 'B组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheck', 'C组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheck', 'C组检验', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_CGroupCheckDetail', 'C组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_CGroupCheckDetail', 'C组检验明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapability', '常温性能认定', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapability', '常温性能认定', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_bs_NormalTemCapabilityDetail', '常温性能认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qbs_NormalTemCapabilityDetail', '常温性能认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpact', '温度冲击工序', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpact', '温度冲击工序', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_TemperatureImpactDetail', '温度冲击工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_TemperatureImpactDetail', '温度冲击工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcess', '筛选工序', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcess', '筛选工序', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_SelectProcessDetail', '筛选工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_SelectProcessDetail', '筛选工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheck', '材料认定', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheck', '材料认定', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_MaterialCheckDetail', '材料认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_MaterialCheckDetail', '材料认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823Process', '涂823工序', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823Process', '涂823工序', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_Cover823ProcessDetail', '涂823工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_Cover823ProcessDetail', '涂823工序明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlan', '生产计划', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlan', '生产计划', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_ManufacturePlanDetail', '生产计划明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_ManufacturePlanDetail', '生产计划明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheck', 'DPA认定', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheck', 'DPA认定', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_DPACheckDetail', 'DPA认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_DPACheckDetail', 'DPA认定明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 2, 'fdMakeDate', '日期', 8, 'datetime')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 2, 'fdMakeDate', '日期', 8, 'datetime')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 3, 'fcOperator', '制单人', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 3, 'fcOperator', '制单人', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 4, 'fcPartnerCode', '供应商代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 5, 'fcPartnerName', '供应商名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 6, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 6, 'fcMemo', '备注', 200, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLib', '成品入库', 7, 'fcManager', '审核', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLib', '成品入库', 7, 'fcManager', '审核', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 2, 'fcProductCode', '产品代码', 20, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 3, 'fcProductName', '产品名称', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 4, 'fcSpec', '规格型号', 50, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 5, 'fcUnit', '单位', 10, 'nvarchar')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 6, 'fnQty', '数量', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 6, 'fnQty', '数量', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 7, 'fnPrice', '单价', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 7, 'fnPrice', '单价', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 8, 'fnSum', '金额', 18, 'numeric')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 8, 'fnSum', '金额', 18, 'numeric')
 GO
-INSERT INTO S_DataDic VALUES ('R_cs_InLibDetail', '成品入库明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
+INSERT INTO S_DataDic VALUES ('R_Qcs_InLibDetail', '成品入库明细', 9, 'fcMemo', '备注', 200, 'nvarchar')
 GO
 INSERT INTO S_DataDic VALUES ('R_Demo', '单据示例开发', 1, 'fcReceiptNo', '单据号', 30, 'nvarchar')
 GO

@@ -34,12 +34,12 @@ namespace JXC_MIS.UserTier.BaseForm
 			tbr_Toolbar.Buttons.AddRange(new[] { t_new, t_Modify, t_Cancel, t_Exit });
 			tbr_Toolbar.ButtonClick += (s, e) => tbr_Toolbar_ButtonClick(s, e);
 			sbr_StatusBar = new StatusBar { Dock = DockStyle.Bottom };
-			tv_Tree = new TreeView { HideSelection = false, Width = 140, Dock = DockStyle.Left };
+			tv_Tree = new TreeView { HideSelection = false, Width = 140, Dock = DockStyle.Left, TabIndex = 0 };
 			spt_V = new Splitter { Dock = DockStyle.Left };
 			spt_H = new Splitter { Dock = DockStyle.Top };
-			grd_Top = new DataGrid { Height = 200, Dock = DockStyle.Top };
-			grd_Bottom = new DataGrid { Dock = DockStyle.Fill };
-			panel1 = new Panel { Dock = DockStyle.Fill };
+			grd_Top = new DataGrid { Height = 200, Dock = DockStyle.Top, TabIndex = 1 };
+			grd_Bottom = new DataGrid { Dock = DockStyle.Fill, TabIndex = 2 };
+			panel1 = new Panel { Dock = DockStyle.Fill, TabIndex = 0 };
 			cbo_SetupName = new ComboBox { Visible = false };
 			pnl_Filter = new Panel { Visible = false, Size = new Size(300, 200) };
 			cmd_Cancel = new Button { Text = "取消", Location = new Point(210, 170) };

@@ -249,8 +249,8 @@ namespace JXC_MIS.UserTier.NewForm
 			grd_Bottom.OnlyRead = true;
 
 			// Both pickers start at today, replacing the fixed date set in the designer code.
-			dtp_Start.Text = DateTime.Today.ToString();
-			dtp_End.Text = DateTime.Today.ToString();
+			dtp_Start.Value = DateTime.Today;
+			dtp_End.Value = DateTime.Today;
 			InitData.InitComboBox(cbo_Customer,"SELECT fcName FROM I_Customer ");
 
 			// LoadData must run before MasterSql and DetailSql are read, since both come from

@@ -517,8 +517,12 @@ namespace JXC_MIS.UserTier.CommonForm
 					System.Diagnostics.Process.Start("IEXPLORE.EXE","www.devplatform-mirror.example");
 					break;
 				case "导航":
+					tre_MainMenu.Visible = !tre_MainMenu.Visible;
 					break;
 				case "重新登录":
+					new frmLogIn().ShowDialog();
+					sbr_SysStatus.Panels[2].Text = GlobalData.Operator;
+					MenuRefresh();
 					break;
 				case "计算器":
 					System.Diagnostics.Process oProcess = new System.Diagnostics.Process();

@@ -192,7 +192,7 @@ namespace JXC_MIS.UserTier.NewForm
 			//显示树形列表
 			this.InitTreeData("SELECT fcCode, fcName, fnGrade FROM I_ProductLevel");
 			//显示表格列表
-			this.ShowData(this.grd_Top,"王小明");
+			this.ShowData(this.grd_Top,this.cbo_FliterValue.Text);
 		}
 		private void ShowData(MyFlexGrid p_FlexGrid,string p_Filter)	//链接数据表格
 		{

@@ -1,0 +1,92 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JXC_MIS.DataTier;
+using JXC_MIS.UserTier.NewForm;
+using JXC_MIS.UserTier.RefertoInput;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>Lookups, lists and the stock picker.</summary>
+	[Collection("database")]
+	public class FormsTests
+	{
+		private static void Ok(Form dialog)
+		{
+			dialog.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+		}
+
+		[Fact]
+		public void GridLookupReturnsTheChosenRowsColumns()
+		{
+			var lookup = new frmGridRefertoSelect { DataSource = "SELECT fcCode, fcName FROM I_Customer ORDER BY fcCode", DefaultValue = "KH0002", RefertoType = 10 };
+			Dialogs.Run(() => lookup.ShowDialog(), DialogResult.None, Ok);
+			Hashtable ht = lookup.GetReturnHashtable();
+			Assert.Equal("KH0002", ht[0]);
+			Assert.Equal("上海宏达公司", ht[1]);
+			Assert.Equal("KH0002", lookup.GetReturnDataTable().Rows[0][0]);
+		}
+
+		[Fact]
+		public void StoreShowsTheLevelTreeAndAllStock()
+		{
+			var store = Mis.Open(new frmStore());
+			TreeView tree = Mis.Get<TreeView>(store, "tv_Tree");
+			Assert.Equal("全部产品", tree.Nodes[0].Text);
+			Assert.Equal(new[] { "电阻", "电容", "材料" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+			Assert.Equal("01", tree.Nodes[0].Nodes[0].Tag);
+			Assert.Equal(7, Mis.Get<ljs.MyFlexGrid>(store, "grd_Top").Rows);
+			store.Close();
+		}
+
+		[Fact]
+		public void OutLibInsertsTheRowsPickedInItemStore()
+		{
+			var outLib = Mis.Open(new frmOutLib());
+			Mis.Press(outLib, "新增");
+			var grid = Mis.Get<ljs.MyFlexGrid>(outLib, "grd_Detail");
+			grid.Row = 1;
+			grid.Col = 14;
+			Mis.Call(outLib, "grd_Detail_Cell_Enter", grid, EventArgs.Empty);
+			Dialogs.Run(() => Mis.Call(outLib, "btnDown_Click", null, EventArgs.Empty), DialogResult.None, picker =>
+			{
+				var top = Mis.Get<DataGrid>(picker, "grd_Top");
+				foreach (int row in new[] { 1, 3 })
+				{
+					top.CurrentCell = new DataGridCell(row, 0);
+					Mis.Call(picker, "grd_Top_DoubleClick", top, EventArgs.Empty);
+				}
+				Mis.Get<Button>(picker, "cmd_OK").PerformClick();
+			});
+			Assert.Equal(5, grid.Rows);
+			Assert.Equal("CP0001", grid.GetCellText(1, 1));
+			Assert.Equal("瓷介电容", grid.GetCellText(2, 2));
+			Assert.Equal("只", grid.GetCellText(2, 7));
+			Assert.Equal("0.80", grid.GetCellText(2, 14));
+			Assert.Equal("3", grid.GetCellText(3, 0));
+			outLib.Close();
+		}
+
+		[Fact]
+		public void SellQueryTreeClickShowsThatSale()
+		{
+			var db = new ClsDataBaseAccess();
+			db.ExeSql("INSERT INTO R_Sell (fcSellNo, fcOperator, fcCustomerName) VALUES ('XSQ001', '李四', '北京华远公司')");
+			db.ExeSql("INSERT INTO R_SellDetail (fcSellNo, fcProductCode, fnQty) VALUES ('XSQ001', 'CP0002', 6)");
+			var query = Mis.Open(new frmSellQuery());
+			TreeView tree = Mis.Get<TreeView>(query, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "XSQ001:李四");
+			Mis.Call(query, "tv_Tree_Click", tree, EventArgs.Empty);
+			var top = Mis.Get<ljs.MyFlexGrid>(query, "grd_Top");
+			var bottom = Mis.Get<ljs.MyFlexGrid>(query, "grd_Bottom");
+			Assert.Equal(3, top.Rows);
+			Assert.Equal("北京华远公司", top.GetCellText(1, 3));
+			Assert.Equal(3, bottom.Rows);
+			Assert.Equal("CP0002", bottom.GetCellText(1, 1));
+			query.Close();
+		}
+	}
+}

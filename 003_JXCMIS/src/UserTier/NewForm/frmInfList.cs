@@ -190,6 +190,7 @@ namespace JXC_MIS.UserTier.NewForm
       // 
       this.mnu_DetailColWidth.Index = 0;
       this.mnu_DetailColWidth.Text = "明细列宽设置";
+      this.mnu_DetailColWidth.Click += new System.EventHandler(this.mnu_DetailColWidth_Click);
       // 
       // btnDown
       // 
@@ -280,6 +281,14 @@ namespace JXC_MIS.UserTier.NewForm
     }
     #endregion
     #region 点击第一列数据时显示改单据的明细
+    private void mnu_DetailColWidth_Click(object sender, System.EventArgs e)
+    {
+      JXC_MIS.UserTier.CommonForm.frmColWidthSetup setup=new JXC_MIS.UserTier.CommonForm.frmColWidthSetup();
+      setup.GridSource=this.grd_Bottom;
+      setup.ReceiptName=this.CboReceiptNo.Text;
+      setup.ShowDialog();
+    }
+
     private void grd_Top_Row_Click(object sender, System.EventArgs e)
     {
       // The receipt number is read from the second-to-last column of the clicked row. An empty

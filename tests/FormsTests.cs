@@ -90,3 +90,46 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	[Collection("database")]
+	public class BasicInformationTests
+	{
+		[Fact]
+		public void InitSetupAddsARecordThroughInputAndModifiesIt()
+		{
+			var setup = Mis.Open(new JXC_MIS.UserTier.CommonForm.frmInitSetup());
+			TreeView tree = Mis.Get<TreeView>(setup, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "客户信息");
+			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			DataGrid records = Mis.Get<DataGrid>(setup, "grd_Bottom");
+			Assert.Equal(3, ((DataTable)records.DataSource).Rows.Count);
+
+			Mis.Press(setup, "新增");
+			var input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
+			var cells = Mis.Get<ljs.MyGrid>(input, "grd_Input");
+			cells.GridCell(0, 3).Text = "深圳科技公司";
+			cells.GridCell(1, 1).Text = "周平";
+			Assert.Empty(Dialogs.Run(() => Mis.Get<Button>(input, "cmd_OK").PerformClick()));
+			Assert.Equal("KH0004", cells.GridCell(0, 1).Text);
+			input.Close();
+
+			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			DataTable table = (DataTable)records.DataSource;
+			Assert.Equal("深圳科技公司", table.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "KH0004")[1]);
+			records.CurrentCell = new DataGridCell(table.Rows.IndexOf(table.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "KH0004")), 0);
+			Mis.Press(setup, "修改");
+			input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
+			cells = Mis.Get<ljs.MyGrid>(input, "grd_Input");
+			Assert.Equal("周平", cells.GridCell(1, 1).Text);
+			cells.GridCell(1, 1).Text = "吴军";
+			Assert.Empty(Dialogs.Run(() => Mis.Get<Button>(input, "cmd_OK").PerformClick()));
+			input.Close();
+			DataTable saved = new ClsDataBaseAccess().GetDataSet("SELECT fcContact FROM I_Customer WHERE fcCode='KH0004'").Tables[0];
+			Assert.Equal(1, saved.Rows.Count);
+			Assert.Equal("吴军", saved.Rows[0][0]);
+			setup.Close();
+		}
+	}
+}

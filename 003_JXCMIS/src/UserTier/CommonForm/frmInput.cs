@@ -373,7 +373,8 @@ namespace JXC_MIS.UserTier.CommonForm
 			{
 				string ID = this.cbo_ID.Text;
 				//从数据库中去掉原来的记录
-				newADO.ExeSql("Delete From " + newR_Attrib.MasterTableName + " Where " + newR_Attrib.KeyFieldName + "='" + cbo_ID.Text.Replace("'", "''") + "'");
+				// The key comes from m_IDValue: Mono keeps no text in the hidden cbo_ID.
+				newADO.ExeSql("Delete From " + newR_Attrib.MasterTableName + " Where " + newR_Attrib.KeyFieldName + "='" + m_IDValue.Replace("'", "''") + "'");
 			}
 			else
 			{

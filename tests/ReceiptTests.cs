@@ -144,6 +144,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FindLoadsTheReceiptChosenInTheList()
+		{
+			var first = NewPlan("GY0002", "CP0004", "1", "1");
+			string a = Mis.Get<ComboBox>(first, "CboReceiptNo").Text;
+			Dialogs.Run(() => Mis.Press(first, "保存"));
+			first.Close();
+			var plan = Mis.Open(new JXC_MIS.UserTier.bps.frmbps_Plan());
+			Dialogs.Run(() => Mis.Press(plan, "查询"), DialogResult.None, find =>
+			{
+				Mis.Get<ComboBox>(find, "cbo_FieldName").Text = "单据号;fcReceiptNo;C";
+				Mis.Get<ComboBox>(find, "cbo_Where").Text = "包含 |Like";
+				Mis.Get<ComboBox>(find, "cbo_Value").Text = a;
+				Mis.Call(find, "cmd_Add_Click", find, EventArgs.Empty);
+				Mis.Call(find, "cmd_Query_Click", find, EventArgs.Empty);
+				ListView list = Mis.Get<ListView>(find, "lv_List");
+				list.Items[0].Selected = true;
+				Mis.Call(find, "lv_List_DoubleClick", list, EventArgs.Empty);
+			});
+			Assert.Equal(a, Mis.Get<ComboBox>(plan, "CboReceiptNo").Text);
+			Assert.Equal("CP0004", Mis.Get<ljs.MyFlexGrid>(plan, "grd_Detail").GetCellText(1, 1));
+			plan.Close();
+		}
+
+		[Fact]
 		public void ApprovalRequestWritesTheManagerField()
 		{
 			var sell = Mis.Open(new frmSell());

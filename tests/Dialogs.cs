@@ -32,10 +32,7 @@ namespace Tests
 						foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 							if (field.FieldType == typeof(string)) shown.Add((string)field.GetValue(form) ?? "");
 						shown.Add(form.Text);
-						Button yes = null;
-						foreach (Control c in form.Controls)
-							if (c is Button && ((Button)c).DialogResult == answer) yes = (Button)c;
-						if (yes != null) yes.PerformClick(); else form.Close();
+						if (answer != DialogResult.None) form.DialogResult = answer; else form.Close();
 					}
 			};
 			timer.Start();

@@ -129,6 +129,39 @@ namespace Tests
 		}
 
 		[Fact]
+		public void GoodsBatchSplitsARowAndRefusesUnequalBatchTotals()
+		{
+			var batch = Mis.Open(new JXC_MIS.UserTier.bps.frmbps_GoodsBatch());
+			Mis.Press(batch, "新增");
+			string no = Mis.Get<ComboBox>(batch, "CboReceiptNo").Text;
+			Mis.Get<TextBox[]>(batch, "ArrCell")[7].Text = "GY0001";
+			var grid = Mis.Get<ljs.MyFlexGrid>(batch, "grd_Detail");
+			grid.SetCellText(1, 1, "CP0001");
+			grid.SetCellText(1, 37, "10");
+			grid.SetCellText(1, 46, "B1");
+			grid.SetCellText(1, 47, "6");
+			grid.SetCellText(1, 48, "Y1");
+			grid.SetCellText(1, 51, "其他");
+			grid.Row = 1;
+			Mis.Call(batch, "mitm_AddBatch_Click", batch, EventArgs.Empty);
+			Assert.Equal(4, grid.Rows);
+			Assert.Equal("CP0001", grid.GetCellText(2, 1));
+			Assert.Equal("", grid.GetCellText(2, 46));
+			Assert.Equal("2", grid.GetCellText(2, 0));
+			grid.SetCellText(2, 47, "3");
+			grid.SetCellText(2, 48, "Y1");
+			grid.Row = 2;
+			grid.Col = 47;
+			Mis.Call(batch, "grd_Detail_Cell_Leave", grid, EventArgs.Empty);
+			Assert.Equal("20", grid.GetCellText(3, 37));
+			Assert.Equal("9", grid.GetCellText(3, 47));
+			var shown = Dialogs.Run(() => Mis.Press(batch, "保存"), DialogResult.No, null);
+			Assert.Contains(shown, s => s.Contains("分批后的数量和与分批前的总数量不相等"));
+			Assert.Equal(0, new ClsDataBaseAccess().GetDataSet("SELECT * FROM R_bps_GoodsBatch WHERE fcReceiptNo='" + no + "'").Tables[0].Rows.Count);
+			batch.Close();
+		}
+
+		[Fact]
 		public void NavigationMovesToThePreviousReceipt()
 		{
 			var first = NewPlan("GY0001", "CP0001", "1", "1");

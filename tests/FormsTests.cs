@@ -97,6 +97,24 @@ namespace Tests
 	public class BasicInformationTests
 	{
 		[Fact]
+		public void InfListShowsTheRecordsAndAClickedRecordsDetail()
+		{
+			var list = Mis.Open(new JXC_MIS.UserTier.NewForm.frmInfList());
+			TreeView tree = Mis.Get<TreeView>(list, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "产品信息");
+			Mis.Call(list, "tv_Tree_Click", tree, EventArgs.Empty);
+			var top = Mis.Get<ljs.MyFlexGrid>(list, "grd_Top");
+			Assert.Equal(7, top.Rows);
+			int row = Enumerable.Range(1, 5).Single(r => top.GetCellText(r, 1) == "CP0003");
+			top.Row = row;
+			Mis.Call(list, "grd_Top_Row_Click", top, EventArgs.Empty);
+			var bottom = Mis.Get<ljs.MyFlexGrid>(list, "grd_Bottom");
+			Assert.Equal("二号库", bottom.GetCellText(1, 1));
+			Assert.Equal("B2026003", bottom.GetCellText(1, 2));
+			list.Close();
+		}
+
+		[Fact]
 		public void InitSetupAddsARecordThroughInputAndModifiesIt()
 		{
 			var setup = Mis.Open(new JXC_MIS.UserTier.CommonForm.frmInitSetup());

@@ -46,3 +46,42 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	[Collection("database")]
+	public class ReceiptSetupTests
+	{
+		private static TreeNode Find(TreeNodeCollection nodes, string text)
+		{
+			foreach (TreeNode n in nodes)
+			{
+				if (n.Text == text) return n;
+				TreeNode inner = Find(n.Nodes, text);
+				if (inner != null) return inner;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void SavedTemplateIsLoadedBackAndDrivesTheReceipt()
+		{
+			var setup = Mis.Open(new frmReceiptSetup());
+			TreeView tree = Mis.Get<TreeView>(setup, "tv_Tree");
+			tree.SelectedNode = Find(tree.Nodes, "采购订单");
+			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			var grid = Mis.Get<ljs.MyFlexGrid>(setup, "grd_Edit");
+			Assert.Equal("采购订单", grid.GetCellText(4, 1));
+			Mis.Call(setup, "RecordModify");
+			grid.SetCellText(5, 1, "采购订单(修订)");
+			Assert.Empty(Dialogs.Run(() => Mis.Call(setup, "RecordSave")));
+			setup.Close();
+
+			var attrib = new ClsReceiptAttrib();
+			attrib.LoadData("采购订单");
+			Assert.Equal("采购订单(修订)", attrib.ReceiptTitle1);
+			Assert.Equal("R_bps_Purchase", attrib.MasterTableName);
+			Assert.Equal(1, new JXC_MIS.DataTier.ClsDataBaseAccess().GetDataSet("SELECT * FROM S_ReceiptSetup WHERE fcReceiptName='采购订单'").Tables[0].Rows.Count);
+		}
+	}
+}

@@ -85,3 +85,61 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	[Collection("database")]
+	public class ProcedureInfTests
+	{
+		[Fact]
+		public void ConfiguredQueryIsSavedAndDeleted()
+		{
+			var form = Mis.Open(new frmProcedureInf());
+			Assert.Contains("up_ljs_LibStore", Mis.Get<ComboBox>(form, "cbo_Name").Items.Cast<object>().Select(o => o.ToString()));
+			Mis.Call(form, "cmd_Add_Click", form, EventArgs.Empty);
+			Mis.Get<ComboBox>(form, "cbo_Desc").Text = "按类别查库存";
+			Mis.Get<ComboBox>(form, "cbo_Name").Text = "up_ljs_LibStore";
+			Mis.Get<TextBox>(form, "txt_Parameter").Text = "1;产品类别;<全部>;C;10;;F";
+			Assert.Empty(Dialogs.Run(() => Mis.Call(form, "cmd_Save_Click", form, EventArgs.Empty)));
+			var db = new JXC_MIS.DataTier.ClsDataBaseAccess();
+			var rows = db.GetDataSet("SELECT id FROM S_ProcedureInf WHERE fcDesc='按类别查库存'").Tables[0];
+			Assert.Equal(1, rows.Rows.Count);
+			Mis.Get<TextBox>(form, "txt_ID").Text = rows.Rows[0][0].ToString();
+			Assert.Empty(Dialogs.Run(() => Mis.Call(form, "cmd_Del_Click", form, EventArgs.Empty)));
+			Assert.Equal(0, db.GetDataSet("SELECT id FROM S_ProcedureInf WHERE fcDesc='按类别查库存'").Tables[0].Rows.Count);
+			Assert.Equal(2, db.GetDataSet("SELECT id FROM S_ProcedureInf").Tables[0].Rows.Count);
+			form.Close();
+		}
+	}
+}
+
+namespace Tests
+{
+	[Collection("database")]
+	public class DetailSetupTests
+	{
+		[Fact]
+		public void BuiltColumnFormatParsesBackIntoItsAttributes()
+		{
+			var setup = Mis.Open(new frmDetailSetup { FormatString = "^序号;;T" });
+			var grid = Mis.Get<ljs.MyFlexGrid>(setup, "grd_Edit");
+			grid.Row = 1;
+			Mis.Get<ComboBox>(setup, "cbo_TextAlign").Text = ">=右对齐";
+			Mis.Get<TextBox>(setup, "txt_Caption").Text = "金额";
+			Mis.Get<ComboBox>(setup, "cbo_Check").Text = "03=数值";
+			Mis.Get<TextBox>(setup, "txt_Express").Text = "c7=c5*c6";
+			Mis.Get<ComboBox>(setup, "cbo_ColSum").Text = "True";
+			Mis.Call(setup, "cmd_Add_Click", setup, EventArgs.Empty);
+			Mis.Call(setup, "cmd_OK_Click", setup, EventArgs.Empty);
+			string[] columns = setup.FormatString.Split('|');
+			Assert.Equal(2, columns.Length);
+			var cell = new ClsCellAttrib { FormatString = columns[0] };
+			Assert.Equal("金额", cell.Caption);
+			Assert.Equal(">", cell.TextAlign);
+			Assert.Equal("03", cell.CheckType);
+			Assert.Equal("c7=c5*c6", cell.ColExpress);
+			Assert.True(cell.ColSum);
+			Assert.Equal("序号", new ClsCellAttrib { FormatString = columns[1] }.Caption);
+		}
+	}
+}

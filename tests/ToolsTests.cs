@@ -143,3 +143,27 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	[Collection("database")]
+	public class DataDictionaryTests
+	{
+		[Fact]
+		public void DictionaryListsTheTablesFieldsAndBuildsASelect()
+		{
+			var form = Mis.Open(new frmDataTable());
+			Assert.Contains("I_Customer", Mis.Get<ComboBox>(form, "cbo_TableName").Items.Cast<object>().Select(o => o.ToString()));
+			ListView list = Mis.Get<ListView>(form, "lv_List");
+			var items = list.Items.Cast<ListViewItem>().ToList();
+			Assert.Equal(31, items.Count);
+			items.Single(i => i.SubItems[3].Text == "fcSellNo").Checked = true;
+			items.Single(i => i.SubItems[3].Text == "fnTotal").Checked = true;
+			Mis.Get<ComboBox>(form, "cbo_SQLType").Text = "SELECT";
+			Mis.Call(form, "cmd_MakeSQl_Click", form, EventArgs.Empty);
+			string sql = Mis.Get<TextBox>(form, "txt_SqlEdit").Text;
+			Assert.True(sql == "SELECT fcSellNo,fnTotal From R_SellDetail" || sql == "SELECT fnTotal,fcSellNo From R_SellDetail", sql);
+			form.Close();
+		}
+	}
+}

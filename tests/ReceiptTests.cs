@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using JXC_MIS.DataTier;
 using JXC_MIS.UserTier.NewForm;
@@ -212,6 +213,28 @@ namespace Tests
 			Assert.Equal("待审核", new ClsDataBaseAccess().GetDataSet("SELECT fcManager FROM R_Sell WHERE fcSellNo='" + no + "'").Tables[0].Rows[0][0]);
 			Assert.Equal("待审核", Mis.Get<TextBox[]>(sell, "ArrCell")[47].Text);
 			sell.Close();
+		}
+	}
+}
+
+namespace Tests
+{
+	[Collection("database")]
+	public class LookupInReceiptTests
+	{
+		[Fact]
+		public void HeaderLookupFillsTheCellAndItsReturnColumns()
+		{
+			var plan = Mis.Open(new JXC_MIS.UserTier.bps.frmbps_Plan());
+			Mis.Press(plan, "新增");
+			var cells = Mis.Get<TextBox[]>(plan, "ArrCell");
+			cells[7].Text = "GY0002";
+			Mis.Call(plan, "MasterCell_Enter", cells[7], EventArgs.Empty);
+			Dialogs.Run(() => Mis.Call(plan, "btnDown_Click", null, EventArgs.Empty), DialogResult.None,
+				lookup => lookup.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick());
+			Assert.Equal("GY0002", cells[7].Text);
+			Assert.Equal("南京材料公司", cells[9].Text);
+			plan.Close();
 		}
 	}
 }

@@ -71,6 +71,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CollectListOpensANewReceiptOfTheChosenType()
+		{
+			var list = Mis.Open(new frmSellCollectList());
+			TreeView tree = Mis.Get<TreeView>(list, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "销售预收款");
+			Mis.Call(list, "tv_Tree_Click", tree, EventArgs.Empty);
+			string type = null, number = null;
+			Dialogs.Run(() => Mis.Call(list, "cmd_Look_Click", list, EventArgs.Empty), DialogResult.None, receipt =>
+			{
+				type = Mis.Get<TextBox[]>(receipt, "ArrCell")[11].Text;
+				number = Mis.Get<ComboBox>(receipt, "CboReceiptNo").Text;
+				receipt.Close();
+			});
+			Assert.Equal("销售预收款", type);
+			Assert.StartsWith("SK", number);
+			list.Close();
+		}
+
+		[Fact]
 		public void SellQueryTreeClickShowsThatSale()
 		{
 			var db = new ClsDataBaseAccess();

@@ -202,6 +202,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CustomerSalesQueryListsTheSales()
+		{
+			new ClsDataBaseAccess().ExeSql("INSERT INTO R_Sell (fcSellNo, fcOperator, fcCustomerCode) VALUES ('XSL001', '张三', 'KH0003')");
+			var sell = Mis.Open(new frmSell());
+			DataTable sales = null;
+			Dialogs.Run(() => Mis.Call(sell, "menuItem1_Click", sell, EventArgs.Empty), DialogResult.None, look =>
+			{
+				sales = (DataTable)Mis.Get<DataGrid>(look, "grd_List").DataSource;
+				look.Close();
+			});
+			Assert.Contains(sales.Rows.Cast<DataRow>(), row => row["销售单号"].ToString() == "XSL001");
+			sell.Close();
+		}
+
+		[Fact]
 		public void ApprovalRequestWritesTheManagerField()
 		{
 			var sell = Mis.Open(new frmSell());

@@ -83,6 +83,30 @@ namespace Tests
 			Assert.Equal("R_bps_Purchase", attrib.MasterTableName);
 			Assert.Equal(1, new JXC_MIS.DataTier.ClsDataBaseAccess().GetDataSet("SELECT * FROM S_ReceiptSetup WHERE fcReceiptName='采购订单'").Tables[0].Rows.Count);
 		}
+
+		[Fact]
+		public void NoteEditorTakesTheCellTextAndGivesItBack()
+		{
+			var setup = Mis.Open(new frmReceiptSetup());
+			var grid = Mis.Get<ljs.MyFlexGrid>(setup, "grd_Edit");
+			grid.Row = 6;
+			grid.Col = 1;
+			grid.SetCellText(6, 1, "旧副标题");
+			string seen = null;
+			ToolBar bar = Mis.Get<ToolBar>(setup, "tbr_Toolbar");
+			ToolBarButton edit = bar.Buttons.Cast<ToolBarButton>().Single(b => b.Text == "编辑");
+			Dialogs.Run(() => Mis.Call(setup, "tbr_Toolbar_ButtonClick", bar, new ToolBarButtonClickEventArgs(edit)), DialogResult.None, note =>
+			{
+				TextBox text = Mis.Get<TextBox>(note, "txt_Note");
+				seen = text.Text;
+				text.Text = "新副标题";
+				ToolBar tools = Mis.Get<ToolBar>(note, "tbr_Tool");
+				Mis.Call(note, "tbr_Tool_ButtonClick", tools, new ToolBarButtonClickEventArgs(tools.Buttons.Cast<ToolBarButton>().Single(b => b.Text == "确定")));
+			});
+			Assert.Equal("旧副标题", seen);
+			Assert.Equal("新副标题", grid.GetCellText(6, 1));
+			setup.Close();
+		}
 	}
 }
 

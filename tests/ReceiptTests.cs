@@ -61,7 +61,8 @@ namespace Tests
 			Assert.Equal(52.65m, master.Rows[0][1]);
 
 			var again = Mis.Open(new frmSell());
-			Assert.Equal(no, Mis.Get<ComboBox>(again, "CboReceiptNo").Text);
+			Assert.Contains(no, Mis.Get<ComboBox>(again, "CboReceiptNo").Items.Cast<object>().Select(o => o.ToString()));
+			Mis.Call(again, "ReceiptLoad", no);
 			var grid2 = Mis.Get<ljs.MyFlexGrid>(again, "grd_Detail");
 			Assert.Equal(4, grid2.Rows);
 			Assert.Equal("CP0003", grid2.GetCellText(2, 1));

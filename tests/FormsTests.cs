@@ -39,6 +39,11 @@ namespace Tests
 			Assert.Equal(new[] { "电阻", "电容", "材料" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 			Assert.Equal("01", tree.Nodes[0].Nodes[0].Tag);
 			Assert.Equal(7, Mis.Get<ljs.MyFlexGrid>(store, "grd_Top").Rows);
+			tree.SelectedNode = tree.Nodes[0].Nodes[1];
+			Mis.Call(store, "tv_Tree_Click", tree, EventArgs.Empty);
+			var grid = Mis.Get<ljs.MyFlexGrid>(store, "grd_Top");
+			Assert.Equal(4, grid.Rows);
+			Assert.Equal("CP0003", grid.GetCellText(1, 1));
 			store.Close();
 		}
 

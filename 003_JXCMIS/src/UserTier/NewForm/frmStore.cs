@@ -201,6 +201,16 @@ namespace JXC_MIS.UserTier.NewForm
 			GridDataDisplay.ShowGridData(p_FlexGrid, "up_dalsavex_LibStore '"+(p_Filter ?? "").Replace("'", "''")+"'");
 		}
 
+		protected override void tv_Tree_Click(object sender, System.EventArgs e)
+		{
+			// A product-level node filters the stock list by its code, as in frmItemStore.
+			if (this.tv_Tree.SelectedNode != null)
+			{
+				this.cbo_FliterValue.Text = this.tv_Tree.SelectedNode.Tag.ToString();
+				this.ShowData(this.grd_Top, this.cbo_FliterValue.Text);
+			}
+		}
+
 		private void cbo_FliterValue_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Only the Enter key reruns the query, and other keys just edit the value.

@@ -203,10 +203,10 @@ namespace JXC_MIS.UserTier.BaseForm
 			t_Cancel.Enabled = p_Edit;
 			t_new.Enabled = !p_Edit;
 			t_Modify.Enabled = !p_Edit;
-			foreach (TextBox cell in ArrCell)
+			for (int i = 1; i < ArrCell.Length; i += 2)
 			{
-				newCellAttrib.FormatString = cell.Tag == null ? "" : cell.Tag.ToString();
-				if (Array.IndexOf(ArrCell, cell) % 2 != 0) cell.ReadOnly = !p_Edit || newCellAttrib.ReadOnly;
+				newCellAttrib.FormatString = ArrCell[i].Tag == null ? "" : ArrCell[i].Tag.ToString();
+				ArrCell[i].ReadOnly = !p_Edit || newCellAttrib.ReadOnly;
 			}
 			grd_Detail.OnlyRead = !p_Edit;
 			if (!p_Edit) btnDown.Visible = false;
@@ -241,11 +241,7 @@ namespace JXC_MIS.UserTier.BaseForm
 
 		private void ClearReceipt()
 		{
-			foreach (TextBox cell in ArrCell)
-			{
-				newCellAttrib.FormatString = cell.Tag == null ? "" : cell.Tag.ToString();
-				if (Array.IndexOf(ArrCell, cell) % 2 != 0) cell.Text = "";
-			}
+			for (int i = 1; i < ArrCell.Length; i += 2) ArrCell[i].Text = "";
 			grd_Detail.Rows = 1;
 			grd_Detail.Rows = 3;
 			grd_Detail.SetRowNo();

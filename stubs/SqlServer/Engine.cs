@@ -111,7 +111,6 @@ namespace SqlServerStandIn
 		public void Begin() { if (_transaction == null) _transaction = _db.BeginTransaction(); }
 		public void Commit() { if (_transaction != null) _transaction.Commit(); _transaction = null; }
 		public void Rollback() { if (_transaction != null) _transaction.Rollback(); _transaction = null; }
-		public void Reset() { Rollback(); }
 		#endregion
 
 		#region 执行

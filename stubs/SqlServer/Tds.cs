@@ -61,7 +61,7 @@ namespace SqlServerStandIn
 					var reply = new Writer();
 					if ((status & 0x08) != 0 || (status & 0x10) != 0)
 					{
-						_engine.Reset();
+						_engine.Rollback();
 						reply.EnvChange(18, new byte[] { 0 }, new byte[] { 0 });
 					}
 					switch (type)
@@ -219,8 +219,9 @@ namespace SqlServerStandIn
 	/// <summary>Builds the tokens of a tabular result.</summary>
 	internal class Writer
 	{
-		// LCID 1033, case-insensitive.
-		public static readonly byte[] Collation = { 5, 0x09, 0x04, 0xD0, 0x00, 0x34 };
+		// LCID 1033, case-insensitive; as an ENVCHANGE value it goes with its length byte.
+		private static readonly byte[] CollationBytes = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+		public static readonly byte[] Collation = BVarByte(CollationBytes);
 		private readonly MemoryStream _buffer = new MemoryStream();
 
 		public int Length { get { return (int)_buffer.Length; } }
@@ -306,7 +307,7 @@ namespace SqlServerStandIn
 					case ColumnType.Float: Byte(0x6D); Byte(8); break;
 					case ColumnType.Decimal: Byte(0x6A); Byte(17); Byte(38); Byte(c.Scale); break;
 					case ColumnType.DateTime: Byte(0x6F); Byte(8); break;
-					default: Byte(0xE7); UInt16(0xFFFF); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); break;
+					default: Byte(0xE7); UInt16(0xFFFF); Bytes(CollationBytes); break;
 				}
 				BVarCharRaw(c.Name);
 			}

@@ -49,6 +49,12 @@ namespace JXC_MIS.UserTier.BaseForm
 			return new ToolBarButton { Tag = p_Tag, Text = p_Tag, ToolTipText = p_Tag };
 		}
 
+		/// <summary>由查询（第0列Tag、第1列文字、第2列级别）生成树</summary>
+		protected virtual void InitTreeData(string p_TreeDataSource)
+		{
+			new JXC_MIS.MyClass.ClsInitData().InitTreeView(tv_Tree, new JXC_MIS.DataTier.ClsDataBase().GetDataArray(p_TreeDataSource));
+		}
+
 		protected virtual void tv_Tree_Click(object sender, EventArgs e)
 		{
 		}

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using JXC_MIS.DataTier;
 using JXC_MIS.MyClass;
 
 namespace JXC_MIS.UserTier.BaseForm
@@ -36,17 +35,10 @@ namespace JXC_MIS.UserTier.BaseForm
 			ClientSize = new Size(726, 512);
 		}
 
-		/// <summary>由查询（第0列Tag、第1列文字、第2列级别）生成树</summary>
-		protected virtual void InitTreeData(string p_TreeDataSource)
-		{
-			GridDataDisplay.InitTreeView(tv_Tree, new ClsDataBase().GetDataArray(p_TreeDataSource));
-		}
-
 		/// <summary>工具条按钮显示文字(true)或只显示图标(false)</summary>
 		public void ToolBarType(bool p_Type)
 		{
-			foreach (ToolBarButton button in tbr_Toolbar.Buttons)
-				button.Text = p_Type ? button.Tag.ToString() : "";
+			new ClsReceiptMethod().ToolBarType(tbr_Toolbar, p_Type);
 		}
 	}
 }

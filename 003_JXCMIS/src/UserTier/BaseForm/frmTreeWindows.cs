@@ -24,11 +24,5 @@ namespace JXC_MIS.UserTier.BaseForm
 			tbr_Toolbar.Buttons.AddRange(new[] { t_new, t_Modify, t_Cancel, t_Exit });
 			ClientSize = new Size(714, 411);
 		}
-
-		/// <summary>由查询（第0列Tag、第1列文字、第2列级别）生成树</summary>
-		protected virtual void InitTreeData(string p_TreeDataSource)
-		{
-			InitData.InitTreeView(tv_Tree, new ClsDataBase().GetDataArray(p_TreeDataSource));
-		}
 	}
 }

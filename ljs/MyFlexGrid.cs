@@ -106,7 +106,16 @@ namespace ljs
 			finally { m_Filling = false; }
 		}
 
+		/// <summary>Applies widths, read-only state, colours and captions; the width changes it makes are not taken as the user's.</summary>
 		private void ApplyLayout()
+		{
+			bool filling = m_Filling;
+			m_Filling = true;
+			try { LayOut(); }
+			finally { m_Filling = filling; }
+		}
+
+		private void LayOut()
 		{
 			for (int j = 0; j < m_Grid.ColumnCount; j++)
 			{
@@ -208,9 +217,7 @@ namespace ljs
 					int twips;
 					if (int.TryParse(parts[j].Trim(), out twips)) m_Twips[j] = twips;
 				}
-				m_Filling = true;
-				try { ApplyLayout(); }
-				finally { m_Filling = false; }
+				ApplyLayout();
 			}
 		}
 

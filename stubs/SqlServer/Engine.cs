@@ -59,17 +59,17 @@ namespace SqlServerStandIn
 			using (SqliteConnection db = Open(file))
 			{
 				// WAL is kept in the file: readers are not blocked by another connection's transaction.
-				Exec(db, null, "PRAGMA journal_mode=WAL");
+				Exec(db, "PRAGMA journal_mode=WAL");
 				if (!exists)
 				{
-					Exec(db, null, "CREATE TABLE sys_routines (name TEXT COLLATE NOCASE, script TEXT)");
-					Exec(db, null, "CREATE TABLE sysobjects (id INTEGER PRIMARY KEY, name TEXT COLLATE NOCASE, xtype TEXT COLLATE NOCASE)");
-					Exec(db, null, "CREATE TABLE syscolumns (id INT, colid INT, name TEXT COLLATE NOCASE)");
-					Exec(db, null, "BEGIN");
+					Exec(db, "CREATE TABLE sys_routines (name TEXT COLLATE NOCASE, script TEXT)");
+					Exec(db, "CREATE TABLE sysobjects (id INTEGER PRIMARY KEY, name TEXT COLLATE NOCASE, xtype TEXT COLLATE NOCASE)");
+					Exec(db, "CREATE TABLE syscolumns (id INT, colid INT, name TEXT COLLATE NOCASE)");
+					Exec(db, "BEGIN");
 					foreach (string script in scripts)
 						foreach (string batch in Regex.Split(File.ReadAllText(script), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
 							if (batch.Trim().Length > 0) LoadBatch(db, batch.Trim());
-					Exec(db, null, "COMMIT");
+					Exec(db, "COMMIT");
 				}
 				using (var cmd = new SqliteCommand("SELECT script FROM sys_routines", db))
 				using (SqliteDataReader r = cmd.ExecuteReader())
@@ -82,15 +82,15 @@ namespace SqlServerStandIn
 			batch = Regex.Replace(batch, @"^(\s*--[^\n]*\n)+", "").Trim();
 			if (!Regex.IsMatch(batch, @"^CREATE\s+(PROC|PROCEDURE|FUNCTION)\b", I))
 			{
-				foreach (string statement in Split(batch)) Exec(db, null, Translate(statement));
+				foreach (string statement in Split(batch)) Exec(db, Translate(statement));
 				return;
 			}
 			Routine routine = Define(batch);
-			Exec(db, null, "INSERT INTO sys_routines VALUES (@n, @s)", "@n", routine.Name, "@s", batch);
-			Exec(db, null, "INSERT INTO sysobjects (name, xtype) VALUES (@n, @x)", "@n", routine.Name, "@x", routine.IsFunction ? "FN" : "P");
+			Exec(db, "INSERT INTO sys_routines VALUES (@n, @s)", "@n", routine.Name, "@s", batch);
+			Exec(db, "INSERT INTO sysobjects (name, xtype) VALUES (@n, @x)", "@n", routine.Name, "@x", routine.IsFunction ? "FN" : "P");
 			long id = (long)Scalar(db, "SELECT last_insert_rowid()");
 			for (int i = 0; i < routine.Parameters.Count; i++)
-				Exec(db, null, "INSERT INTO syscolumns VALUES (@i, @c, @n)", "@i", id, "@c", i + 1, "@n", routine.Parameters[i].Key);
+				Exec(db, "INSERT INTO syscolumns VALUES (@i, @c, @n)", "@i", id, "@c", i + 1, "@n", routine.Parameters[i].Key);
 		}
 
 		/// <summary>Reads the name, parameters (with defaults) and body of CREATE PROCEDURE/FUNCTION.</summary>
@@ -300,13 +300,13 @@ namespace SqlServerStandIn
 		{
 			var sb = new StringBuilder();
 			string[] parts = Regex.Split(sql, @"('(?:[^']|'')*')");
+			// Bits arrive as quoted 'True'/'False' in INSERT and UPDATE statements.
+			bool write = Regex.IsMatch(sql, @"^\s*(INSERT|UPDATE)\b", I);
 			for (int i = 0; i < parts.Length; i++)
 			{
 				string p = parts[i];
 				if (i % 2 == 1)
 				{
-					// Bits arrive as quoted 'True'/'False' in INSERT and UPDATE statements.
-					bool write = Regex.IsMatch(sql, @"^\s*(INSERT|UPDATE)\b", I);
 					sb.Append(write && Regex.IsMatch(p, "^'(true|false)'$", I) ? (p.ToLower() == "'true'" ? "1" : "0") : p);
 					continue;
 				}
@@ -359,9 +359,9 @@ namespace SqlServerStandIn
 			return list.ToArray();
 		}
 
-		private static void Exec(SqliteConnection db, SqliteTransaction tx, string sql, params object[] args)
+		private static void Exec(SqliteConnection db, string sql, params object[] args)
 		{
-			using (var cmd = new SqliteCommand(sql, db, tx))
+			using (var cmd = new SqliteCommand(sql, db))
 			{
 				for (int i = 0; i < args.Length; i += 2) cmd.Parameters.AddWithValue((string)args[i], args[i + 1]);
 				cmd.ExecuteNonQuery();

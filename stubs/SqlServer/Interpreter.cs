@@ -101,22 +101,7 @@ namespace SqlServerStandIn
 		/// <summary>Evaluates an expression; for a text value, '+' at the top level joins strings.</summary>
 		private object Evaluate(string expression, bool text)
 		{
-			if (text)
-			{
-				var parts = new List<string>();
-				int depth = 0, start = 0;
-				bool quoted = false;
-				for (int i = 0; i < expression.Length; i++)
-				{
-					char ch = expression[i];
-					if (ch == '\'') quoted = !quoted;
-					else if (!quoted && ch == '(') depth++;
-					else if (!quoted && ch == ')') depth--;
-					else if (!quoted && depth == 0 && ch == '+') { parts.Add(expression.Substring(start, i - start)); start = i + 1; }
-				}
-				parts.Add(expression.Substring(start));
-				expression = string.Join("||", parts);
-			}
+			if (text) expression = string.Join("||", Engine.SplitOutsideQuotes(expression, '+'));
 			return _engine.Evaluate(expression, _vars);
 		}
 

@@ -320,25 +320,27 @@ namespace SqlServerStandIn
 
 		private void Value(Column c, object v)
 		{
+			if (v == null)
+			{
+				if (c.Type == ColumnType.Text) Bytes(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
+				else Byte(0);
+				return;
+			}
 			switch (c.Type)
 			{
 				case ColumnType.Int:
-					if (v == null) { Byte(0); return; }
 					Byte(c.Size);
 					if (c.Size == 4) Int32((int)Convert.ToInt64(v)); else Int64(Convert.ToInt64(v));
 					return;
 				case ColumnType.Bit:
-					if (v == null) { Byte(0); return; }
 					Byte(1);
 					Byte((byte)(Engine.ToBool(v) ? 1 : 0));
 					return;
 				case ColumnType.Float:
-					if (v == null) { Byte(0); return; }
 					Byte(8);
 					Bytes(BitConverter.GetBytes(Convert.ToDouble(v)));
 					return;
 				case ColumnType.Decimal:
-					if (v == null) { Byte(0); return; }
 					decimal d = Math.Round(Convert.ToDecimal(v), c.Scale, MidpointRounding.AwayFromZero);
 					for (int i = 0; i < c.Scale; i++) d *= 10;
 					int[] bits = decimal.GetBits(Math.Abs(decimal.Truncate(d)));
@@ -347,14 +349,12 @@ namespace SqlServerStandIn
 					Int32(bits[0]); Int32(bits[1]); Int32(bits[2]); Int32(0);
 					return;
 				case ColumnType.DateTime:
-					if (v == null) { Byte(0); return; }
 					DateTime t = (DateTime)v;
 					Byte(8);
 					Int32((t.Date - new DateTime(1900, 1, 1)).Days);
 					Int32((int)Math.Round(t.TimeOfDay.TotalMilliseconds * 0.3));
 					return;
 				default:
-					if (v == null) { Bytes(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }); return; }
 					byte[] text = Encoding.Unicode.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
 					Int64(text.Length);
 					if (text.Length > 0) { Int32(text.Length); Bytes(text); }

@@ -14,8 +14,8 @@ namespace ljs
 		private readonly DataGridView m_Grid = new DataGridView();
 		private int m_Rows, m_Cols, m_Row, m_Col, m_FixedCols = 1;
 		private int[] m_Twips = new int[0];
-		private string m_FormatString, m_DetailFormat;
-		private bool m_OnlyRead = true, m_Filling;
+		private string m_FormatString, m_FormatString1, m_DetailFormat;
+		private bool m_OnlyRead = true, m_MultiHead = true, m_Filling;
 		private Color m_FixedBackColor = SystemColors.Control, m_CellBackColor = Color.White, m_CellForeColor = Color.Black;
 
 		public event FlexGridRow_Click Row_Click;
@@ -49,6 +49,11 @@ namespace ljs
 			m_Grid.CellEnter += (s, e) => { if (m_Filling) return; Follow(e.RowIndex, e.ColumnIndex); if (Cell_Enter != null) Cell_Enter(this, EventArgs.Empty); };
 			m_Grid.CellLeave += (s, e) => { if (!m_Filling && Cell_Leave != null) Cell_Leave(this, EventArgs.Empty); };
 			m_Grid.KeyPress += (s, e) => { if (Cell_KeyPress != null) Cell_KeyPress(this, e); };
+			m_Grid.CellFormatting += (s, e) =>
+			{
+				string second = e.RowIndex == 0 ? SecondCaption(e.ColumnIndex) : null;
+				if (second != null) { e.Value = e.Value + "\n" + second; e.FormattingApplied = true; }
+			};
 			m_Grid.EditingControlShowing += (s, e) =>
 			{
 				e.Control.KeyPress -= EditingKeyPress;
@@ -133,11 +138,23 @@ namespace ljs
 				header.ReadOnly = true;
 				header.DefaultCellStyle.BackColor = m_FixedBackColor;
 				header.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+				header.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 				header.Frozen = m_Grid.RowCount > 1;
 				string[] captions = (m_FormatString ?? "").Split('|');
 				for (int j = 0; j < m_Cols && m_FormatString != null; j++)
 					header.Cells[j].Value = j < captions.Length ? captions[j] : "";
+				bool twoLines = false;
+				for (int j = 0; j < m_Cols; j++) twoLines |= SecondCaption(j) != null;
+				if (twoLines && header.Height < 2 * m_Grid.RowTemplate.Height) header.Height = 2 * m_Grid.RowTemplate.Height;
 			}
+		}
+
+		/// <summary>The column's FormatString1 caption, shown under the first when MultiHead is set and the two differ; else null.</summary>
+		private string SecondCaption(int col)
+		{
+			string[] captions = (m_FormatString1 ?? "").Split('|');
+			if (!m_MultiHead || m_FormatString1 == null || col >= captions.Length) return null;
+			return captions[col] == GetCellText(0, col) ? null : captions[col];
 		}
 
 		private DataGridViewContentAlignment Alignment(int col)
@@ -193,8 +210,12 @@ namespace ljs
 			}
 		}
 
-		/// <summary>The second header line.</summary>
-		public string FormatString1 { get; set; }
+		/// <summary>The second header line (see MultiHead).</summary>
+		public string FormatString1
+		{
+			get { return m_FormatString1; }
+			set { m_FormatString1 = value; ApplyLayout(); }
+		}
 
 		/// <summary>Per-column '|' list; a leading &lt; &gt; or ^ gives the alignment.</summary>
 		public string DetailFormat
@@ -248,7 +269,13 @@ namespace ljs
 			set { m_OnlyRead = value; ApplyLayout(); }
 		}
 
-		public bool MultiHead { get; set; }
+		/// <summary>When set, a column whose FormatString1 caption differs from its FormatString caption shows both, one over the other.</summary>
+		public bool MultiHead
+		{
+			get { return m_MultiHead; }
+			set { m_MultiHead = value; ApplyLayout(); }
+		}
+
 		public bool ColLocked { get; set; }
 		public bool CellLocked { get; set; }
 		public bool CellMultiLine { get; set; }

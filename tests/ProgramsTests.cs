@@ -29,6 +29,38 @@ namespace Tests
 			var grid = (ljs.MyFlexGrid)typeof(GridTest.Form1).GetField("myFlexGrid1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 			Assert.Equal(20, grid.Rows);
 			Assert.Equal("1产品代码", grid.GetCellText(0, 1));
+			// FormatString1 is shown as a second header line where its caption differs.
+			var cells = (DataGridView)grid.Controls[0];
+			Assert.Equal("入库\n9入库日期", cells[9, 0].FormattedValue);
+			Assert.Equal("1产品代码", cells[1, 0].FormattedValue);
+			form.Close();
+		}
+
+		[Fact]
+		public void TestProgramToolbarShowsTheProgressDialogAndKeepsRunning()
+		{
+			var form = new Test.Form1();
+			form.Show();
+			Application.DoEvents();
+			ToolBar bar = Mis.Get<ToolBar>(form, "tlb_toolBar");
+			Form dialog = null;
+			int progress = 0;
+			string counter = null;
+			Dialogs.Run(() => Mis.Call(form, "tlb_toolBar_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0])), DialogResult.None, shown =>
+			{
+				dialog = shown;
+				var pbr = Mis.Get<ProgressBar>(shown, "pbr");
+				var status = Mis.Get<StatusBar>(shown, "s");
+				for (var until = System.DateTime.Now.AddSeconds(60); System.DateTime.Now < until && (pbr.Value < 11999 || status.Panels[0].Text != "3199");) Application.DoEvents();
+				progress = pbr.Value;
+				counter = status.Panels[0].Text;
+				shown.Close();
+			});
+			Assert.IsType<Test.Form4>(dialog);
+			Assert.Equal(11999, progress);
+			Assert.Equal("3199", counter);
+			Application.DoEvents();
+			Assert.True(form.Visible);
 			form.Close();
 		}
 	}

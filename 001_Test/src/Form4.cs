@@ -143,8 +143,9 @@ namespace Test
 
 		private void Form4_Load(object sender, System.EventArgs e)
 		{
-			// Each loop runs on its own thread, so Load returns without waiting for them.
-			Thread thrLoad = new Thread(new ThreadStart(base.Show));
+			// Each loop runs on its own thread, so Load returns without waiting for them; the threads
+			// hand every control write to the UI thread, which owns the controls.
+			Thread thrLoad = new Thread(new ThreadStart(delegate { Invoke(new MethodInvoker(base.Show)); }));
 			thrLoad.Start();
 
 			Thread thrTimes = new Thread(new ThreadStart(TakeTime));
@@ -158,7 +159,7 @@ namespace Test
 		{
 			// Shows 0 through 3199 in the first panel, and 3199 stays once the loop ends.
 			for(int i=0 ; i<3200 ;i++)
-				s.Panels[0].Text = i.ToString();
+				Invoke(new MethodInvoker(delegate { s.Panels[0].Text = i.ToString(); }));
 		}
 		public void TakeTime1()
 		{
@@ -170,10 +171,9 @@ namespace Test
 		{
 			// Maximum is set before the loop because ProgressBar.Value outside Minimum..Maximum
 			// throws. The last value written is 11999.
-			pbr.Maximum = 12000;
-			pbr.Minimum = 0;
+			Invoke(new MethodInvoker(delegate { pbr.Maximum = 12000; pbr.Minimum = 0; }));
 			for(int i=0 ; i<12000 ;i++)
-				pbr.Value = i;
+				Invoke(new MethodInvoker(delegate { pbr.Value = i; }));
 		}
 
 		public void TimeShow(object state)

@@ -13,10 +13,11 @@ namespace Tests
 			return Run(action, DialogResult.None, null);
 		}
 
-		/// <summary>Runs the action; a message box is answered with <paramref name="answer"/> (closed when None), any other dialog is handed once to <paramref name="onDialog"/>.</summary>
-		public static List<string> Run(Action action, DialogResult answer, Action<Form> onDialog)
+		/// <summary>Runs the action; a message box is answered with <paramref name="answer"/> (closed when None; boxes after the first get <paramref name="later"/> when it is set), any other dialog is handed once to <paramref name="onDialog"/>.</summary>
+		public static List<string> Run(Action action, DialogResult answer, Action<Form> onDialog, DialogResult later = DialogResult.None)
 		{
 			var shown = new List<string>();
+			int boxes = 0;
 			var handled = new HashSet<Form>();
 			var timer = new Timer { Interval = 200 };
 			timer.Tick += (s, e) =>
@@ -32,7 +33,8 @@ namespace Tests
 						foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 							if (field.FieldType == typeof(string)) shown.Add((string)field.GetValue(form) ?? "");
 						shown.Add(form.Text);
-						if (answer != DialogResult.None) form.DialogResult = answer; else form.Close();
+						DialogResult given = boxes++ > 0 && later != DialogResult.None ? later : answer;
+						if (given != DialogResult.None) form.DialogResult = given; else form.Close();
 					}
 			};
 			timer.Start();

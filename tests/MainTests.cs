@@ -68,6 +68,32 @@ namespace Tests
 			Assert.Contains(shown, s => s.Contains("没有找到可运行的窗体"));
 			main.Dispose();
 		}
+
+		[Fact]
+		public void NavigationNodeOpensItsFormWithoutDoublingTheMenu()
+		{
+			var main = Mis.StartMain();
+			TreeView tree = Mis.Get<TreeView>(main, "tre_MainMenu");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "采购管理").Nodes.Cast<TreeNode>().Single(n => n.Text == "到货单");
+			Assert.Empty(Dialogs.Run(() => Mis.Call(main, "tre_MainMenu_Click", tree, System.EventArgs.Empty)));
+			Assert.IsType<JXC_MIS.UserTier.bps.frmbps_IntoGoods>(main.MdiChildren.Single());
+			MenuItem purchase = main.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "【采购管理】");
+			Assert.DoesNotContain("到货单", purchase.MenuItems.Cast<MenuItem>().Where(m => m.Visible).Select(m => m.Text));
+			main.Dispose();
+		}
+
+		[Fact]
+		public void ExitAsksOnceNoKeepsTheProgramAndYesClosesIt()
+		{
+			var main = Mis.StartMain();
+			var shown = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", "退出"), DialogResult.No, null);
+			Assert.Single(shown, s => s.Contains("确定退出本系统吗"));
+			Assert.True(main.Visible);
+			// A second question (the fault this guards) gets 否, so it fails instead of asking forever.
+			shown = Dialogs.Run(() => Mis.Call(main, "SystemClickEvent", "退出"), DialogResult.Yes, null, DialogResult.No);
+			Assert.Single(shown, s => s.Contains("确定退出本系统吗"));
+			Assert.True(main.IsDisposed);
+		}
 	}
 }
 namespace Tests

@@ -165,6 +165,22 @@ namespace Tests
 			Assert.True(cell.ColSum);
 			Assert.Equal("序号", new ClsCellAttrib { FormatString = columns[1] }.Caption);
 		}
+
+		[Fact]
+		public void NewRowMarkSurvivesAnEditOfItsEntry()
+		{
+			// 出库单's seeded header: its second row starts at 备注.
+			string header = new JXC_MIS.DataTier.ClsDataBaseAccess().GetDataSet("SELECT fcHeaderTitle FROM S_ReceiptSetup WHERE fcReceiptName='出库单'").Tables[0].Rows[0][0].ToString();
+			var setup = Mis.Open(new frmDetailSetup { FormatString = header });
+			var grid = Mis.Get<ljs.MyFlexGrid>(setup, "grd_Edit");
+			grid.Row = Array.FindIndex(header.Split('|'), entry => entry.Contains("备注")) + 1;
+			Mis.Call(setup, "grd_Edit_Row_Click", setup, EventArgs.Empty);
+			Mis.Get<TextBox>(setup, "txt_Caption").Text = "备注说明：";
+			Mis.Call(setup, "cmd_Edit_Click", setup, EventArgs.Empty);
+			Mis.Call(setup, "cmd_OK_Click", setup, EventArgs.Empty);
+			Assert.Contains("备注说明：", setup.FormatString);
+			Assert.Equal(2, setup.FormatString.Split('$').Length);
+		}
 	}
 }
 

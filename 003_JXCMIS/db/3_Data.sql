@@ -249,6 +249,16 @@ INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVis
 GO
 INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0199', '旧版菜单', '', 2, 0, '')
 GO
+INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0198', '单据设置', '', 2, 0, 'JXC_MIS.UserTier.ToolForm.frmReceiptSetup')
+GO
+INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0399', '销售收款', '', 2, 0, 'JXC_MIS.UserTier.NewForm.frmSellReceive')
+GO
+INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0598', '采购单', '', 2, 0, 'JXC_MIS.UserTier.bps.frmbps_Purchase')
+GO
+INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0599', '到货单', '', 2, 0, 'JXC_MIS.UserTier.bps.frmbps_IntoGoods')
+GO
+INSERT INTO S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel, fbVisible, fcLoadFormName) VALUES ('0699', '生产计划单', '', 2, 0, 'JXC_MIS.UserTier.Qcs.frmQcs_ManufacturePlan')
+GO
 INSERT INTO S_ProcedureInf (fcDesc, fcName, fcParameterList, fcConnectReceipt, fcConnectNextQuery, fcColSum) VALUES ('库存查询', 'up_dalsavex_LibStore', '0;产品类别;<全部>;C;10;SELECT fcCode 类别代码, fcName 类别名称 FROM I_ProductLevel;F', '入库单', '', '6|8')
 GO
 INSERT INTO S_ProcedureInf (fcDesc, fcName, fcParameterList, fcConnectReceipt, fcConnectNextQuery, fcColSum) VALUES ('出入库明细', 'up_dalsavexInOutLibDeitail', '', '', '', '4|6|7|9')

@@ -153,7 +153,8 @@ namespace JXC_MIS.MyClass
         /// <summary>
         /// Rebuilds the sections in the order GetCellDesc reads them. A boolean is written as
         /// "True" only when set; otherwise its section stays empty. AlignFoldCol and the referto
-        /// return and input columns are not written.
+        /// return and input columns are not written: frmDetailSetup hands
+        /// the '$' mark in TextAlign (e.g. "<$") and the columns in RefertoType.
         /// </summary>
         public string GetFormatString()
         {
@@ -271,9 +272,8 @@ namespace JXC_MIS.MyClass
                 {
                     StrTemp = FormatArray[0].Trim();
 
-                    // '$' sets AlignFoldCol only when it is the whole section or its second
-                    // character.
-                    if ( StrTemp.Trim() == "$" ) m_AlignFoldCol = "$"; 
+                    // '$' sets AlignFoldCol when it leads the section or follows the mark.
+                    if ( StrTemp.Trim().Substring(0,1) == "$" ) m_AlignFoldCol = "$"; 
                     if ( StrTemp.Trim().Length > 1 )
                     {
                         if ( StrTemp.Trim().Substring(1, 1) == "$") m_AlignFoldCol = "$";

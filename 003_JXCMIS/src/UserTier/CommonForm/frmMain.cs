@@ -658,9 +658,10 @@ namespace JXC_MIS.UserTier.CommonForm
 			MessageBoxButtons buttons=MessageBoxButtons.YesNo ;
 			DialogResult result=MessageBox.Show(this, msg, title, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			
+			// Yes lets the main window close, which ends Application.Run; Application.Exit here
+			// would close it again and ask again.
 			if(result == DialogResult.Yes) 
 			{
-				Application.Exit();
 				GC.Collect();
 			}
 			else 

@@ -15,7 +15,7 @@ namespace ljs
 		private int m_Rows, m_Cols, m_Row, m_Col, m_FixedCols = 1;
 		private int[] m_Twips = new int[0];
 		private string m_FormatString, m_FormatString1, m_DetailFormat;
-		private bool m_OnlyRead = true, m_MultiHead = true, m_Filling;
+		private bool m_OnlyRead, m_MultiHead = true, m_Filling;
 		private Color m_FixedBackColor = SystemColors.Control, m_CellBackColor = Color.White, m_CellForeColor = Color.Black;
 
 		public event FlexGridRow_Click Row_Click;

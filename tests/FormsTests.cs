@@ -44,6 +44,7 @@ namespace Tests
 			var grid = Mis.Get<ljs.MyFlexGrid>(store, "grd_Top");
 			Assert.Equal(4, grid.Rows);
 			Assert.Equal("CP0003", grid.GetCellText(1, 1));
+			Assert.Equal("", grid.GetCellText(3, 1));
 			store.Close();
 		}
 
@@ -76,12 +77,15 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CollectListOpensANewReceiptOfTheChosenType()
+		public void CollectListListsTheCollectionsAndOpensANewReceiptOfTheChosenType()
 		{
+			new ClsDataBaseAccess().ExeSql("INSERT INTO R_SellReceive (fcReceiptNo, fcOperator, fcPartnerName) VALUES ('SKQ001', '李四', '北京华远公司')");
 			var list = Mis.Open(new frmSellCollectList());
 			TreeView tree = Mis.Get<TreeView>(list, "tv_Tree");
 			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "销售预收款");
 			Mis.Call(list, "tv_Tree_Click", tree, EventArgs.Empty);
+			var top = Mis.Get<ljs.MyFlexGrid>(list, "grd_Top");
+			Assert.Contains("SKQ001", Enumerable.Range(1, top.Rows - 1).Select(r => top.GetCellText(r, 4)));
 			string type = null, number = null;
 			Dialogs.Run(() => Mis.Call(list, "cmd_Look_Click", list, EventArgs.Empty), DialogResult.None, receipt =>
 			{
@@ -151,8 +155,8 @@ namespace Tests
 			Mis.Press(setup, "新增");
 			var input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
 			var cells = Mis.Get<ljs.MyGrid>(input, "grd_Input");
-			cells.GridCell(0, 3).Text = "深圳科技公司";
-			cells.GridCell(1, 1).Text = "周平";
+			cells.GridCell(1, 1).Text = "深圳科技公司";
+			cells.GridCell(2, 1).Text = "周平";
 			Assert.Empty(Dialogs.Run(() => Mis.Get<Button>(input, "cmd_OK").PerformClick()));
 			Assert.Equal("KH0004", cells.GridCell(0, 1).Text);
 			input.Close();
@@ -164,13 +168,35 @@ namespace Tests
 			Mis.Press(setup, "修改");
 			input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
 			cells = Mis.Get<ljs.MyGrid>(input, "grd_Input");
-			Assert.Equal("周平", cells.GridCell(1, 1).Text);
-			cells.GridCell(1, 1).Text = "吴军";
+			// Load runs to its end: every field in its cell, the title set after the record loads.
+			Assert.Equal("客户信息信息设置[修改]", Mis.Get<Label>(input, "lbl_Title").Text);
+			Assert.Equal("深圳科技公司", cells.GridCell(1, 1).Text);
+			Assert.Equal("周平", cells.GridCell(2, 1).Text);
+			cells.GridCell(2, 1).Text = "吴军";
 			Assert.Empty(Dialogs.Run(() => Mis.Get<Button>(input, "cmd_OK").PerformClick()));
 			input.Close();
 			DataTable saved = new ClsDataBaseAccess().GetDataSet("SELECT fcContact FROM I_Customer WHERE fcCode='KH0004'").Tables[0];
 			Assert.Equal(1, saved.Rows.Count);
 			Assert.Equal("吴军", saved.Rows[0][0]);
+			setup.Close();
+		}
+
+		[Fact]
+		public void ProductLevelLookupFillsItsReturnCellBeforeAnySave()
+		{
+			var setup = Mis.Open(new JXC_MIS.UserTier.CommonForm.frmInitSetup());
+			TreeView tree = Mis.Get<TreeView>(setup, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "产品信息");
+			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			Mis.Press(setup, "新增");
+			var input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
+			TextBox level = Mis.Get<ljs.MyGrid>(input, "grd_Input").GridCell(2, 1);
+			Mis.Call(input, "grd_Input_Cell_Enter", level, EventArgs.Empty);
+			var shown = Dialogs.Run(() => Mis.Call(input, "btnDown_Click", null, EventArgs.Empty), DialogResult.None,
+				lookup => lookup.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick());
+			Assert.Empty(shown);
+			Assert.Equal("01", level.Text);
+			input.Close();
 			setup.Close();
 		}
 	}

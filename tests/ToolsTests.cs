@@ -37,7 +37,12 @@ namespace Tests
 			var setup = Mis.Open(new frmColWidthSetup { GridSource = grid, ReceiptName = "入库单" });
 			var list = Mis.Get<ljs.MyFlexGrid>(setup, "grd_ColList");
 			Assert.Equal("1200", list.GetCellText(2, 2));
-			list.SetCellText(2, 2, "2000");
+			// Typed in place, as a user does.
+			var cells = (DataGridView)list.Controls[0];
+			cells.CurrentCell = cells[2, 2];
+			Assert.True(cells.BeginEdit(true));
+			cells.EditingControl.Text = "2000";
+			cells.EndEdit();
 			Dialogs.Run(() => Mis.Call(setup, "cmd_OK_Click", setup, EventArgs.Empty));
 			Assert.Equal("400,2000,900", grid.GetColWidth());
 			var attrib = new ClsReceiptAttrib();

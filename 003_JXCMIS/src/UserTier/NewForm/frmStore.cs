@@ -197,7 +197,9 @@ namespace JXC_MIS.UserTier.NewForm
 		private void ShowData(MyFlexGrid p_FlexGrid,string p_Filter)	//链接数据表格
 		{
 			// Quotes in the filter are doubled and null becomes an empty string, so the text
-			// always stays one quoted argument of the procedure call.
+			// always stays one quoted argument of the procedure call. Clearing first keeps rows of
+			// an earlier, longer list out of the new one.
+			p_FlexGrid.Clear();
 			GridDataDisplay.ShowGridData(p_FlexGrid, "up_dalsavex_LibStore '"+(p_Filter ?? "").Replace("'", "''")+"'");
 		}
 

@@ -127,10 +127,7 @@ namespace Tests
 		[Fact]
 		public void InfListShowsTheRecordsAndAClickedRecordsDetail()
 		{
-			var list = Mis.Open(new JXC_MIS.UserTier.NewForm.frmInfList());
-			TreeView tree = Mis.Get<TreeView>(list, "tv_Tree");
-			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "产品信息");
-			Mis.Call(list, "tv_Tree_Click", tree, EventArgs.Empty);
+			var list = Mis.OpenAt(new JXC_MIS.UserTier.NewForm.frmInfList(), "产品信息");
 			var top = Mis.Get<ljs.MyFlexGrid>(list, "grd_Top");
 			Assert.Equal(7, top.Rows);
 			int row = Enumerable.Range(1, 5).Single(r => top.GetCellText(r, 1) == "CP0003");
@@ -145,10 +142,7 @@ namespace Tests
 		[Fact]
 		public void InitSetupAddsARecordThroughInputAndModifiesIt()
 		{
-			var setup = Mis.Open(new JXC_MIS.UserTier.CommonForm.frmInitSetup());
-			TreeView tree = Mis.Get<TreeView>(setup, "tv_Tree");
-			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "客户信息");
-			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			var setup = Mis.OpenAt(new JXC_MIS.UserTier.CommonForm.frmInitSetup(), "客户信息");
 			DataGrid records = Mis.Get<DataGrid>(setup, "grd_Bottom");
 			Assert.Equal(3, ((DataTable)records.DataSource).Rows.Count);
 
@@ -161,7 +155,7 @@ namespace Tests
 			Assert.Equal("KH0004", cells.GridCell(0, 1).Text);
 			input.Close();
 
-			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			Mis.Call(setup, "tv_Tree_Click", setup, EventArgs.Empty);
 			DataTable table = (DataTable)records.DataSource;
 			Assert.Equal("深圳科技公司", table.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "KH0004")[1]);
 			records.CurrentCell = new DataGridCell(table.Rows.IndexOf(table.Rows.Cast<DataRow>().Single(r => r[0].ToString() == "KH0004")), 0);
@@ -184,10 +178,7 @@ namespace Tests
 		[Fact]
 		public void ProductLevelLookupFillsItsReturnCellBeforeAnySave()
 		{
-			var setup = Mis.Open(new JXC_MIS.UserTier.CommonForm.frmInitSetup());
-			TreeView tree = Mis.Get<TreeView>(setup, "tv_Tree");
-			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "产品信息");
-			Mis.Call(setup, "tv_Tree_Click", tree, EventArgs.Empty);
+			var setup = Mis.OpenAt(new JXC_MIS.UserTier.CommonForm.frmInitSetup(), "产品信息");
 			Mis.Press(setup, "新增");
 			var input = Application.OpenForms.OfType<JXC_MIS.UserTier.CommonForm.frmInput>().Single();
 			TextBox level = Mis.Get<ljs.MyGrid>(input, "grd_Input").GridCell(2, 1);

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using JXC_MIS.MyClass;
@@ -50,6 +51,16 @@ namespace Tests
 		{
 			form.Show();
 			Application.DoEvents();
+			return form;
+		}
+
+		/// <summary>Shows a tree list form and clicks the node named <paramref name="node"/> under its root.</summary>
+		public static T OpenAt<T>(T form, string node) where T : Form
+		{
+			Open(form);
+			TreeView tree = Get<TreeView>(form, "tv_Tree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == node);
+			Call(form, "tv_Tree_Click", tree, EventArgs.Empty);
 			return form;
 		}
 

@@ -11,7 +11,7 @@ namespace ljs
 	public class MyFlexGrid : UserControl
 	{
 		private const int TwipsPerPixel = 15;
-		private readonly DataGridView m_Grid = new DataGridView();
+		private readonly EnterGrid m_Grid = new EnterGrid();
 		private int m_Rows, m_Cols, m_Row, m_Col, m_FixedCols = 1;
 		private int[] m_Twips = new int[0];
 		private string m_FormatString, m_FormatString1, m_DetailFormat;
@@ -48,7 +48,9 @@ namespace ljs
 			m_Grid.CellMouseDown += (s, e) => { if (Cell_MouseDown != null) Cell_MouseDown(this, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta)); };
 			m_Grid.CellEnter += (s, e) => { if (m_Filling) return; Follow(e.RowIndex, e.ColumnIndex); if (Cell_Enter != null) Cell_Enter(this, EventArgs.Empty); };
 			m_Grid.CellLeave += (s, e) => { if (!m_Filling && Cell_Leave != null) Cell_Leave(this, EventArgs.Empty); };
-			m_Grid.KeyPress += (s, e) => { if (Cell_KeyPress != null) Cell_KeyPress(this, e); };
+			// Enter comes through EnterPress, before the grid moves on; Mono repeats it as a KeyPress after the move.
+			m_Grid.KeyPress += (s, e) => { if (e.KeyChar != '\r' && Cell_KeyPress != null) Cell_KeyPress(this, e); };
+			m_Grid.EnterPress += (s, e) => { if (Cell_KeyPress != null) Cell_KeyPress(this, e); };
 			m_Grid.CellFormatting += (s, e) =>
 			{
 				string second = e.RowIndex == 0 ? SecondCaption(e.ColumnIndex) : null;
@@ -126,7 +128,7 @@ namespace ljs
 			{
 				DataGridViewColumn column = m_Grid.Columns[j];
 				if (m_Twips[j] > 0) column.Width = Math.Max(2, m_Twips[j] / TwipsPerPixel);
-				column.ReadOnly = m_OnlyRead || j < m_FixedCols;
+				column.ReadOnly = m_OnlyRead || j < m_FixedCols || Locked(j);
 				column.DefaultCellStyle.BackColor = j < m_FixedCols ? m_FixedBackColor : m_CellBackColor;
 				column.DefaultCellStyle.ForeColor = m_CellForeColor;
 				column.DefaultCellStyle.Alignment = Alignment(j);
@@ -157,10 +159,24 @@ namespace ljs
 			return captions[col] == GetCellText(0, col) ? null : captions[col];
 		}
 
-		private DataGridViewContentAlignment Alignment(int col)
+		/// <summary>The column's DetailFormat entry, "" when it has none.</summary>
+		private string ColFormat(int col)
 		{
 			string[] formats = (m_DetailFormat ?? "").Split('|');
-			string mark = col < formats.Length && formats[col].Length > 0 ? formats[col].Substring(0, 1) : "";
+			return col < formats.Length ? formats[col] : "";
+		}
+
+		/// <summary>A column whose DetailFormat entry has the receipts' read-only mark (T, True or 是 in its third ';' section) is not edited.</summary>
+		private bool Locked(int col)
+		{
+			string[] sections = ColFormat(col).Split(';');
+			return sections.Length > 2 && Array.IndexOf(new[] { "T", "t", "True", "true", "是" }, sections[2].Trim()) >= 0;
+		}
+
+		private DataGridViewContentAlignment Alignment(int col)
+		{
+			string format = ColFormat(col);
+			string mark = format.Length > 0 ? format.Substring(0, 1) : "";
 			if (mark == ">") return DataGridViewContentAlignment.MiddleRight;
 			if (mark == "^") return DataGridViewContentAlignment.MiddleCenter;
 			return DataGridViewContentAlignment.MiddleLeft;
@@ -358,5 +374,21 @@ namespace ljs
 					m_Grid[j, i].Style.ForeColor = p_Color;
 		}
 		#endregion
+
+		/// <summary>The inner grid: hands Enter on (with the cell's edit committed) before it moves to the next cell.</summary>
+		private class EnterGrid : DataGridView
+		{
+			public event KeyPressEventHandler EnterPress;
+
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+			{
+				if (e.KeyCode == Keys.Enter && EnterPress != null)
+				{
+					EndEdit();
+					EnterPress(this, new KeyPressEventArgs('\r'));
+				}
+				return base.ProcessDataGridViewKey(e);
+			}
+		}
 	}
 }

@@ -49,10 +49,12 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OutLibInsertsTheRowsPickedInItemStore()
+		public void OutLibSavesTheRowsPickedInItemStore()
 		{
 			var outLib = Mis.Open(new frmOutLib());
 			Mis.Press(outLib, "新增");
+			string no = Mis.Get<ComboBox>(outLib, "CboReceiptNo").Text;
+			Mis.Get<TextBox[]>(outLib, "ArrCell")[7].Text = "KH0001";
 			var grid = Mis.Get<ljs.MyFlexGrid>(outLib, "grd_Detail");
 			grid.Row = 1;
 			grid.Col = 14;
@@ -73,6 +75,24 @@ namespace Tests
 			Assert.Equal("只", grid.GetCellText(2, 7));
 			Assert.Equal("0.80", grid.GetCellText(2, 14));
 			Assert.Equal("3", grid.GetCellText(3, 0));
+			foreach (int row in new[] { 1, 2 })
+			{
+				grid.SetCellText(row, 4, "2");
+				grid.SetCellText(row, 5, "1.5");
+				grid.Row = row;
+				grid.Col = 4;
+				Mis.Call(outLib, "grd_Detail_Cell_Leave", grid, EventArgs.Empty);
+			}
+			// 金额 is computed and locked (its format's T mark).
+			var cells = (DataGridView)grid.Controls[0];
+			cells.CurrentCell = cells[6, 1];
+			Assert.False(cells.BeginEdit(true));
+			Assert.Empty(Dialogs.Run(() => Mis.Press(outLib, "保存")));
+			DataTable saved = new ClsDataBaseAccess().GetDataSet("SELECT fcProductCode, fcUnit, fnSum, fcCol14 FROM R_OutLibDetail WHERE fcReceiptNo='" + no + "' ORDER BY fcProductCode").Tables[0];
+			Assert.Equal(2, saved.Rows.Count);
+			Assert.Equal("只", saved.Rows[1][1]);
+			Assert.Equal(3m, saved.Rows[1][2]);
+			Assert.Equal("0.80", saved.Rows[1][3]);
 			outLib.Close();
 		}
 

@@ -68,6 +68,8 @@ namespace Tests
 			Assert.Equal("CP0003", grid2.GetCellText(2, 1));
 			Assert.Equal("52.65", grid2.GetCellText(3, 28));
 			Assert.Equal("KH0001", Mis.Get<TextBox[]>(again, "ArrCell")[9].Text);
+			// The capitals are not stored: loading computes them as entry does.
+			Assert.Equal("伍拾贰元陆角伍分", Mis.Get<ljs.MyGrid>(again, "grd_Other").GridCell(0, 5).Text);
 			again.Close();
 		}
 	}
@@ -164,6 +166,39 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CancellingANewReceiptShowsThePreviousOneAgain()
+		{
+			var plan = NewPlan("GY0002", "CP0001", "1", "1");
+			string saved = Mis.Get<ComboBox>(plan, "CboReceiptNo").Text;
+			Dialogs.Run(() => Mis.Press(plan, "保存"));
+			Mis.Press(plan, "新增");
+			Assert.NotEqual(saved, Mis.Get<ComboBox>(plan, "CboReceiptNo").Text);
+			Mis.Press(plan, "放弃");
+			Assert.Equal(saved, Mis.Get<ComboBox>(plan, "CboReceiptNo").Text);
+			Assert.Equal("GY0002", Mis.Get<TextBox[]>(plan, "ArrCell")[7].Text);
+			plan.Close();
+		}
+
+		[Fact]
+		public void EnterInTheLastRowAddsARowWithTheColumnDefaults()
+		{
+			var batch = Mis.Open(new JXC_MIS.UserTier.bps.frmbps_GoodsBatch());
+			Mis.Press(batch, "新增");
+			var grid = Mis.Get<ljs.MyFlexGrid>(batch, "grd_Detail");
+			Assert.Equal("送检", grid.GetCellText(1, 51));
+			grid.SetCellText(1, 1, "CP0001");
+			grid.Row = 1;
+			grid.Col = 1;
+			// The key as the grid receives it.
+			var cells = (DataGridView)grid.Controls[0];
+			cells.GetType().GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cells, new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.Equal(4, grid.Rows);
+			Assert.Equal("2", grid.GetCellText(2, 0));
+			Assert.Equal("送检", grid.GetCellText(2, 51));
+			batch.Close();
+		}
+
+		[Fact]
 		public void NavigationMovesToThePreviousReceipt()
 		{
 			var first = NewPlan("GY0001", "CP0001", "1", "1");
@@ -218,9 +253,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ApprovalRequestWritesTheManagerField()
+		public void ApprovalRequestIsOnTheReceiptMenuAndWritesTheManagerField()
 		{
 			var sell = Mis.Open(new frmSell());
+			Menu receiptMenu = Mis.Get<ToolBarButton>(sell, "t_Menu1").DropDownMenu;
+			Assert.Contains("提请主管审核", receiptMenu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 			Mis.Press(sell, "新增");
 			Mis.Get<TextBox[]>(sell, "ArrCell")[9].Text = "KH0002";
 			Dialogs.Run(() => Mis.Press(sell, "保存"));

@@ -45,6 +45,7 @@ namespace JXC_MIS.UserTier.BaseForm
 		private IReferto m_RefertoForm;
 		private string m_ReceiptType = "";
 		private bool m_Modifying;
+		private string m_ShownNo = "";
 
 		/// <summary>参照窗体（未设定时用 frmGridRefertoSelect）</summary>
 		public IReferto IRefertoForm { set { m_RefertoForm = value; } }
@@ -63,7 +64,6 @@ namespace JXC_MIS.UserTier.BaseForm
 			this.tbr_Toolbar = new ToolBar();
 			this.ToolMenu = new ContextMenu(new[] { new MenuItem("列宽设置", new EventHandler(this.mnu_ColWidth_Click)), new MenuItem("-"), new MenuItem("刷新", (s, e) => ReceiptRefresh()), new MenuItem("-") });
 			this.t_Menu = Button("菜单", ToolBarButtonStyle.DropDownButton);
-			this.t_Menu.DropDownMenu = this.ToolMenu;
 			this.t_new = Button("新增");
 			this.t_Modify = Button("修改");
 			this.t_Save = Button("保存");
@@ -78,6 +78,7 @@ namespace JXC_MIS.UserTier.BaseForm
 			this.t_Last = Button("末页");
 			this.t_Exit = Button("退出");
 			this.t_Menu1 = Button("单据", ToolBarButtonStyle.DropDownButton);
+			this.t_Menu1.DropDownMenu = this.ToolMenu;
 			this.tbr_Toolbar.Buttons.AddRange(new[] { t_Menu, t_new, t_Modify, t_Save, t_Cancel, t_Preview, t_Print, t_Refresh, t_Find, t_First, t_Up, t_Down, t_Last, t_Exit, t_Menu1 });
 			this.tbr_Toolbar.ButtonSize = new Size(40, 36);
 			this.tbr_Toolbar.ShowToolTips = true;
@@ -274,6 +275,23 @@ namespace JXC_MIS.UserTier.BaseForm
 			grd_Detail.SetRowNo();
 			grd_Detail.SetCellText(grd_Detail.Rows - 1, 0, "");
 			newR_Method.GetGridColSum(grd_Detail, newR_Method.GetDetailColSumNo(newR_Attrib.PageDetailFormat), "");
+			ComputeCells();
+		}
+
+		/// <summary>装载后按录入时离开栏位的方式计算公式和合计，不保存的计算栏位也随之显示</summary>
+		private void ComputeCells()
+		{
+			foreach (TextBox cell in ArrCell) MasterCell_Leave(cell, EventArgs.Empty);
+			for (int r = 1; r < grd_Detail.Rows - 1; r++)
+			{
+				if (grd_Detail.GetCellText(r, 1) == "") continue;
+				for (int c = 1; c < grd_Detail.Cols; c++)
+				{
+					grd_Detail.Row = r;
+					grd_Detail.Col = c;
+					grd_Detail_Cell_Leave(grd_Detail, EventArgs.Empty);
+				}
+			}
 		}
 
 		private static string CellValue(object p_Value)
@@ -284,27 +302,45 @@ namespace JXC_MIS.UserTier.BaseForm
 		/// <summary>新增单据：清空并填入默认值</summary>
 		public void ReceiptAdd()
 		{
+			m_ShownNo = CboReceiptNo.Text;
 			ClearReceipt();
 			string receiptNo = newR_Attrib.MasterTableName == "" ? "" : newR_Method.GetReceiptNo(newR_Attrib.MasterTableName, newR_Attrib.KeyFieldName, newR_Attrib.FirstChar);
 			for (int i = 1; i < ArrCell.Length; i += 2)
 			{
 				newCellAttrib.FormatString = ArrCell[i].Tag.ToString();
-				switch (newCellAttrib.TextDefault)
-				{
-					case "@ReceiptNo": ArrCell[i].Text = receiptNo; break;
-					case "@KeyID":
-					case "@GUID":
-					case "@GuidReceptNo": ArrCell[i].Text = Guid.NewGuid().ToString(); break;
-					case "@Operator": ArrCell[i].Text = GlobalData.Operator ?? ""; break;
-					case "@SysDate": ArrCell[i].Text = ClsCommon.GetSysDate(); break;
-					case "@Type": ArrCell[i].Text = m_ReceiptType; break;
-					case null: break;
-					default: ArrCell[i].Text = newCellAttrib.TextDefault; break;
-				}
+				if (newCellAttrib.TextDefault != null) ArrCell[i].Text = DefaultValue(newCellAttrib.TextDefault, receiptNo);
 			}
 			CboReceiptNo.Text = receiptNo;
+			SetRowDefaults(1);
 			m_Modifying = false;
 			SetEditMode(true);
+		}
+
+		/// <summary>默认值：@ReceiptNo、@GUID 等取其值，其余照写</summary>
+		private string DefaultValue(string p_Default, string p_ReceiptNo)
+		{
+			switch (p_Default)
+			{
+				case "@ReceiptNo": return p_ReceiptNo;
+				case "@KeyID":
+				case "@GUID":
+				case "@GuidReceptNo": return Guid.NewGuid().ToString();
+				case "@Operator": return GlobalData.Operator ?? "";
+				case "@SysDate": return ClsCommon.GetSysDate();
+				case "@Type": return m_ReceiptType;
+				default: return p_Default;
+			}
+		}
+
+		/// <summary>新增明细行：各列写入其默认值</summary>
+		private void SetRowDefaults(int p_Row)
+		{
+			string[] formats = newR_Attrib.PageDetailFormat.Split('|');
+			for (int j = 1; j < grd_Detail.Cols && j < formats.Length; j++)
+			{
+				newCellAttrib.FormatString = formats[j];
+				if (newCellAttrib.TextDefault != null) grd_Detail.SetCellText(p_Row, j, DefaultValue(newCellAttrib.TextDefault, CboReceiptNo.Text));
+			}
 		}
 
 		/// <summary>保存前的检查：每个值栏位和明细栏位按其检查类型检查</summary>
@@ -418,6 +454,8 @@ namespace JXC_MIS.UserTier.BaseForm
 					break;
 				case "保存": ReceiptSave(); break;
 				case "放弃":
+					// 新增后放弃回到新增前显示的单据；修改后放弃重新装载本单据
+					if (!m_Modifying) CboReceiptNo.Text = m_ShownNo;
 					ReceiptRefresh();
 					SetEditMode(false);
 					break;
@@ -489,6 +527,7 @@ namespace JXC_MIS.UserTier.BaseForm
 				grd_Detail.RowInsert("", grd_Detail.Rows - 1);
 				grd_Detail.SetRowNo();
 				grd_Detail.SetCellText(grd_Detail.Rows - 1, 0, "");
+				SetRowDefaults(grd_Detail.Rows - 2);
 			}
 		}
 

@@ -233,7 +233,7 @@ namespace ljs
 			set { m_FormatString1 = value; ApplyLayout(); }
 		}
 
-		/// <summary>Per-column '|' list; a leading &lt; &gt; or ^ gives the alignment.</summary>
+		/// <summary>Per-column '|' list; a leading &lt; &gt; or ^ gives the alignment, the read-only mark locks the column.</summary>
 		public string DetailFormat
 		{
 			get { return m_DetailFormat; }

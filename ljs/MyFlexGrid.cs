@@ -198,7 +198,12 @@ namespace ljs
 		{
 			if (m_Row < 1 || m_Row >= m_Grid.RowCount || m_Col < 0 || m_Col >= m_Grid.ColumnCount || !m_Grid.Columns[m_Col].Visible) return;
 			m_Filling = true;
-			try { m_Grid.CurrentCell = m_Grid[m_Col, m_Row]; }
+			try
+			{
+				// Mono stops short of the first columns when it scrolls back to them; going through the fixed column reaches the left edge.
+				if (m_Col <= m_FixedCols && m_FixedCols > 0) m_Grid.CurrentCell = m_Grid[0, m_Row];
+				m_Grid.CurrentCell = m_Grid[m_Col, m_Row];
+			}
 			catch (InvalidOperationException) { }
 			finally { m_Filling = false; }
 		}

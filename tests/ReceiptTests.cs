@@ -70,6 +70,8 @@ namespace Tests
 			Assert.Equal("KH0001", Mis.Get<TextBox[]>(again, "ArrCell")[9].Text);
 			// The capitals are not stored: loading computes them as entry does.
 			Assert.Equal("伍拾贰元陆角伍分", Mis.Get<ljs.MyGrid>(again, "grd_Other").GridCell(0, 5).Text);
+			// Computing walked the columns; the grid still shows from its left edge.
+			Assert.Equal(0, ((DataGridView)grid2.Controls[0]).HorizontalScrollingOffset);
 			again.Close();
 		}
 	}

@@ -292,6 +292,8 @@ namespace JXC_MIS.UserTier.BaseForm
 					grd_Detail_Cell_Leave(grd_Detail, EventArgs.Empty);
 				}
 			}
+			grd_Detail.Row = 1;
+			grd_Detail.Col = 1;
 		}
 
 		private static string CellValue(object p_Value)

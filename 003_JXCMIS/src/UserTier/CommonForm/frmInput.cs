@@ -272,7 +272,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			this.cbo_ID.Text = m_IDValue;
 
 			newReceipt.SetInterface(grd_Input, newR_Attrib.PageTopFormat, newR_Attrib.PageTopColWidth, true, true); //生成单据页
-			AddToArray(grd_Input);  // the lookups write their return columns into ArrCell
+			AddToArray(grd_Input);  //参照的返回列写入 ArrCell
 			grd_Input.SetColBackColor(Color.LightGray, true);
 
 			if (m_EditFlag) 

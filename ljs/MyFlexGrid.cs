@@ -124,14 +124,16 @@ namespace ljs
 
 		private void LayOut()
 		{
+			string[] formats = (m_DetailFormat ?? "").Split('|');
 			for (int j = 0; j < m_Grid.ColumnCount; j++)
 			{
 				DataGridViewColumn column = m_Grid.Columns[j];
+				string format = j < formats.Length ? formats[j] : "";
 				if (m_Twips[j] > 0) column.Width = Math.Max(2, m_Twips[j] / TwipsPerPixel);
-				column.ReadOnly = m_OnlyRead || j < m_FixedCols || Locked(j);
+				column.ReadOnly = m_OnlyRead || j < m_FixedCols || Locked(format);
 				column.DefaultCellStyle.BackColor = j < m_FixedCols ? m_FixedBackColor : m_CellBackColor;
 				column.DefaultCellStyle.ForeColor = m_CellForeColor;
-				column.DefaultCellStyle.Alignment = Alignment(j);
+				column.DefaultCellStyle.Alignment = Alignment(format);
 				column.Frozen = j < m_FixedCols && j < m_Grid.ColumnCount - 1;
 			}
 			if (m_Grid.RowCount > 0)
@@ -159,23 +161,15 @@ namespace ljs
 			return captions[col] == GetCellText(0, col) ? null : captions[col];
 		}
 
-		/// <summary>The column's DetailFormat entry, "" when it has none.</summary>
-		private string ColFormat(int col)
-		{
-			string[] formats = (m_DetailFormat ?? "").Split('|');
-			return col < formats.Length ? formats[col] : "";
-		}
-
 		/// <summary>A column whose DetailFormat entry has the receipts' read-only mark (T, True or 是 in its third ';' section) is not edited.</summary>
-		private bool Locked(int col)
+		private static bool Locked(string format)
 		{
-			string[] sections = ColFormat(col).Split(';');
+			string[] sections = format.Split(';');
 			return sections.Length > 2 && Array.IndexOf(new[] { "T", "t", "True", "true", "是" }, sections[2].Trim()) >= 0;
 		}
 
-		private DataGridViewContentAlignment Alignment(int col)
+		private static DataGridViewContentAlignment Alignment(string format)
 		{
-			string format = ColFormat(col);
 			string mark = format.Length > 0 ? format.Substring(0, 1) : "";
 			if (mark == ">") return DataGridViewContentAlignment.MiddleRight;
 			if (mark == "^") return DataGridViewContentAlignment.MiddleCenter;

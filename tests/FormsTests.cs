@@ -100,10 +100,7 @@ namespace Tests
 		public void CollectListListsTheCollectionsAndOpensANewReceiptOfTheChosenType()
 		{
 			new ClsDataBaseAccess().ExeSql("INSERT INTO R_SellReceive (fcReceiptNo, fcOperator, fcPartnerName) VALUES ('SKQ001', '李四', '北京华远公司')");
-			var list = Mis.Open(new frmSellCollectList());
-			TreeView tree = Mis.Get<TreeView>(list, "tv_Tree");
-			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "销售预收款");
-			Mis.Call(list, "tv_Tree_Click", tree, EventArgs.Empty);
+			var list = Mis.OpenAt(new frmSellCollectList(), "销售预收款");
 			var top = Mis.Get<ljs.MyFlexGrid>(list, "grd_Top");
 			Assert.Contains("SKQ001", Enumerable.Range(1, top.Rows - 1).Select(r => top.GetCellText(r, 4)));
 			string type = null, number = null;
@@ -124,10 +121,7 @@ namespace Tests
 			var db = new ClsDataBaseAccess();
 			db.ExeSql("INSERT INTO R_Sell (fcSellNo, fcOperator, fcCustomerName) VALUES ('XSQ001', '李四', '北京华远公司')");
 			db.ExeSql("INSERT INTO R_SellDetail (fcSellNo, fcProductCode, fnQty) VALUES ('XSQ001', 'CP0002', 6)");
-			var query = Mis.Open(new frmSellQuery());
-			TreeView tree = Mis.Get<TreeView>(query, "tv_Tree");
-			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "XSQ001:李四");
-			Mis.Call(query, "tv_Tree_Click", tree, EventArgs.Empty);
+			var query = Mis.OpenAt(new frmSellQuery(), "XSQ001:李四");
 			var top = Mis.Get<ljs.MyFlexGrid>(query, "grd_Top");
 			var bottom = Mis.Get<ljs.MyFlexGrid>(query, "grd_Bottom");
 			Assert.Equal(3, top.Rows);

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using JXC_MIS.DataTier;
@@ -52,6 +53,32 @@ namespace Tests
 			Assert.Equal("", capacitors.Rows[0][0]);
 			Assert.Equal(2, Query("up_dalsavex_LibStore '电阻'").Rows.Count);
 			Assert.Equal(5, Query("up_ljs_LibStore '<全部>'").Rows.Count);
+		}
+
+		[Fact]
+		public void TransactionCountsAProcedureAsSuccessAndReadsItsOwnRows()
+		{
+			var db = new ClsDataBaseAccess();
+			Assert.Empty(Dialogs.Run(() =>
+			{
+				db.BeginTrans();
+				Assert.Equal(0, db.ExeSql("up_ljs_LibStore"));
+				db.ExeSql("INSERT INTO I_Enum (fcName) VALUES ('事务中')");
+				Assert.Equal(1, db.GetDataSet("SELECT fcName FROM I_Enum WHERE fcName='事务中'").Tables[0].Rows.Count);
+				Assert.True(db.IsSuccessTrans);
+				db.Rollback();
+			}));
+		}
+
+		[Fact]
+		public void ClosedConnectionReopensFromItsStringAndProviderStringsGoToOleDb()
+		{
+			var ado = new ClsAdoNet(true);
+			ado.GetSqlConn(ConfigurationManager.AppSettings["ServerName"], ConfigurationManager.AppSettings["Database"], ConfigurationManager.AppSettings["UserID"], ConfigurationManager.AppSettings["PassWord"]);
+			ado.CloseDbConn();
+			Assert.Equal(0, ado.ExeSql("UPDATE I_Product SET fcName=fcName WHERE fcCode=''"));
+			string file = System.IO.Path.GetTempFileName();
+			Assert.Empty(Dialogs.Run(() => Assert.True(ClsAdoNet.ExeSql("CREATE TABLE t (a TEXT)", "Provider=SQLOLEDB.1;Data Source=" + file) >= 0)));
 		}
 
 		[Fact]

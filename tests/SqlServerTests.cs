@@ -31,6 +31,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TransactionCountsAProcedureAsSuccessAndReadsItsOwnRows()
+		{
+			var exe = new ExeSQL();
+			Assert.Empty(Dialogs.Run(() =>
+			{
+				exe.BeginTrans();
+				Assert.Equal(0, exe.ExeSql("AssetList"));
+				exe.ExeSql("INSERT INTO Asset (fcCode, fcName) VALUES ('ZC04', '书架')");
+				Assert.Equal(1, exe.GetDataSet("SELECT fcCode FROM Asset WHERE fcCode = 'ZC04'").Tables[0].Rows.Count);
+				Assert.True(exe.IsSuccessTrans);
+				exe.Rollback();
+			}));
+		}
+
+		[Fact]
+		public void ClosedConnectionReopensFromItsStringAndProviderStringsGoToOleDb()
+		{
+			var ado = new AdoNet(true);
+			ado.GetSqlConn("localhost", "FixedAsset", "appuser", "");
+			ado.CloseDbConn();
+			Assert.Equal(0, ado.ExeSql("UPDATE Asset SET fcName = fcName WHERE fcCode = ''"));
+			string file = System.IO.Path.GetTempFileName();
+			Assert.Empty(Dialogs.Run(() => Assert.True(AdoNet.ExeSql("CREATE TABLE t (a TEXT)", "Provider=SQLOLEDB.1;Data Source=" + file) >= 0)));
+		}
+
+		[Fact]
 		public void ProcedureRunsAsBatchAndAsRpc()
 		{
 			var exe = new ExeSQL();

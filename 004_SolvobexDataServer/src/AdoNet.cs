@@ -126,7 +126,6 @@ namespace Solvobex.DataServer
 		/// </summary>
 		public SqlConnection GetSqlConn()
 		{
-			// If CloseDbConn has run, _SqlConn is null and reading State throws.
 			if(_SqlConn.State == System.Data.ConnectionState.Open)
 				return _SqlConn;
 			else if (m_strConnectionString!="")
@@ -182,10 +181,10 @@ namespace Solvobex.DataServer
 					_SqlConn.Close();
 				if(_OleDbConn.State == System.Data.ConnectionState.Open)
 					_OleDbConn.Close();
-				// After this the connection fields are null, so GetSqlConn(), GetOleDbConn() and
-				// ExeSql(string) throw until a connection is assigned again.
-				_SqlConn=null;
-				_OleDbConn=null;
+				// The fields get new unopened connections, so GetSqlConn(), GetOleDbConn() and
+				// ExeSql(string) open again from the stored connection string.
+				_SqlConn=new SqlConnection();
+				_OleDbConn=new OleDbConnection();
 			}
 			catch{}
 		}
@@ -479,10 +478,10 @@ namespace Solvobex.DataServer
 			OleDbCommand oledbCmd = new OleDbCommand();
 			try
 			{
-				// A connection string counts as SQL Server when it has no PROVIDER keyword, or
-				// when it has one together with SQLOLEDB. IsSqlConnection only checks for
-				// PROVIDER, so the two rules disagree on "Provider=SQLOLEDB" strings.
-				if (((ConnectionString.ToUpper().IndexOf("PROVIDER")<0)||((ConnectionString.ToUpper().IndexOf("PROVIDER")!=-1)&&(ConnectionString.ToUpper().IndexOf("SQLOLEDB")!=-1))))
+				// A connection string counts as SQL Server when it has no PROVIDER keyword, as in
+				// IsSqlConnection; SqlConnection refuses the keyword, so "Provider=SQLOLEDB"
+				// strings go through OLE DB.
+				if (ConnectionString.ToUpper().IndexOf("PROVIDER")<0)
 				{   //SQL Server
 					sqlCmd.Connection = new SqlConnection();
 					sqlCmd.Connection.ConnectionString=ConnectionString;
@@ -619,7 +618,7 @@ namespace Solvobex.DataServer
 					break;
 				case DataBaseType.ODBC:
 					// ODBC 
-					strConnectionString  = "DSN="+StrDataSourceOrAccessPath+";UID="+strUserID+";PWD="+strPWD;
+					strConnectionString  = "Provider=MSDASQL;DSN="+StrDataSourceOrAccessPath+";UID="+strUserID+";PWD="+strPWD;
 					break;
 			}
 			
@@ -684,7 +683,7 @@ namespace Solvobex.DataServer
 					else
 						_SqlCmd.CommandType = System.Data.CommandType.Text;
 					
-					iRets = _SqlCmd.ExecuteNonQuery();
+					iRets = Math.Max(_SqlCmd.ExecuteNonQuery(),0);
 				}
 
 				//如果是OleDbConnection 数据库连接
@@ -700,7 +699,7 @@ namespace Solvobex.DataServer
 					else
 						_OleDbCmd.CommandType = System.Data.CommandType.Text;
 					
-					iRets = _OleDbCmd.ExecuteNonQuery();
+					iRets = Math.Max(_OleDbCmd.ExecuteNonQuery(),0);
 				}
 			}
 			catch(Exception e)
@@ -712,8 +711,8 @@ namespace Solvobex.DataServer
 				if(strMsg!="")
 					MessageBox.Show(strMsg,"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
 			}
-			// Stays -1 on error. With SET NOCOUNT ON, ExecuteNonQuery may also return -1 on
-			// success, so -1 is not proof of a failure.
+			// Stays -1 on error. ExecuteNonQuery's own -1 on success (no rows counted, as with
+			// SET NOCOUNT ON) is returned as 0.
 			return iRets;
 		}
 
@@ -837,8 +836,9 @@ namespace Solvobex.DataServer
 					else
 						objSqlCommand.CommandType = System.Data.CommandType.Text;
 					
-					// The command is not given the shared transaction, so on a connection with an
-					// open SqlTransaction this fill can fail.
+					// Joins the pending transaction of this connection, which SqlClient requires.
+					if(_SqlTran!=null && _SqlTran.Connection==objSqlCommand.Connection)
+						objSqlCommand.Transaction=_SqlTran;
 					objSqlDataAdapter.Fill(objDataSet);
 				} 
 

@@ -16,7 +16,9 @@ namespace Solvobex.DataServer
             ado = new AdoNet(true);
             // The connection is opened at construction; if that fails GetSqlConnection shows a
             // warning and returns null, and line 865 then attaches null.
-            _sysConn = ado.GetSqlConn("localhost", "FixedAsset", "appuser", "<password>");
+            // The server and login come from the library's settings (Solvobex.DataServer.dll.config).
+            System.Configuration.KeyValueConfigurationCollection settings = System.Configuration.ConfigurationManager.OpenExeConfiguration(GetType().Assembly.Location).AppSettings.Settings;
+            _sysConn = ado.GetSqlConn(settings["ServerName"].Value, settings["Database"].Value, settings["UserID"].Value, settings["PassWord"].Value);
 			_sysDtApt=ado.SqlAdapter;
 			_sysCmd =ado.SqlCmd;
 			_sysPar=ado.SqlPar;

@@ -93,8 +93,6 @@ namespace JXC_MIS.DataTier
         /// <returns></returns>
         public SqlConnection GetSqlConn()
         {
-            // A connection must already have been obtained, because after CloseDbConn the field is
-            // null and State throws.
             if (_SqlConn.State == ConnectionState.Open)
                 return _SqlConn;
             else
@@ -156,7 +154,6 @@ namespace JXC_MIS.DataTier
         //GetOleDbConn 方法返回已打开的OleDb连接，否则按已保存的连接字符串重新获取
         public OleDbConnection GetOleDbConn()
         {
-            // The same precondition as GetSqlConn(): CloseDbConn leaves _OleDbConn null.
             if (_OleDbConn.State == ConnectionState.Open)
                 return _OleDbConn;
             else
@@ -170,14 +167,14 @@ namespace JXC_MIS.DataTier
         {
             try
             {
-                // Both connections are closed and then dropped. Errors are ignored, so a second
-                // call, where the fields are already null, does nothing.
+                // Both connections are closed and replaced by new unopened ones, so GetSqlConn(),
+                // GetOleDbConn() and ExeSql(string) open again from the saved string.
                 if (_SqlConn.State == ConnectionState.Open)
                     _SqlConn.Close();
                 if (_OleDbConn.State == ConnectionState.Open)
                     _OleDbConn.Close();
-                _SqlConn = null;
-                _OleDbConn = null;
+                _SqlConn = new SqlConnection();
+                _OleDbConn = new OleDbConnection();
             }
             catch
             {
@@ -405,11 +402,10 @@ namespace JXC_MIS.DataTier
 
             try
             {
-                // This static path picks SqlClient when the string has no PROVIDER, or has
-                // PROVIDER together with SQLOLEDB. This is wider than IsSqlConnection, which looks
-                // only for PROVIDER. A string such as "Provider=SQLOLEDB;..." therefore goes to
-                // SqlClient here but to OLE DB in the instance methods.
-                if (ConnectionString.ToUpper().IndexOf("PROVIDER") < 0 || (ConnectionString.ToUpper().IndexOf("PROVIDER") >= 0 && ConnectionString.ToUpper().IndexOf("SQLOLEDB") >= 0))
+                // This static path picks SqlClient when the string has no PROVIDER, as
+                // IsSqlConnection does; SqlConnection refuses the keyword, so a string such as
+                // "Provider=SQLOLEDB;..." goes to OLE DB.
+                if (ConnectionString.ToUpper().IndexOf("PROVIDER") < 0)
                 {
                     SqlCmd.Connection = new SqlConnection();
                     SqlCmd.Connection.ConnectionString = ConnectionString;
@@ -539,9 +535,8 @@ namespace JXC_MIS.DataTier
                         ";Persist Security Info=True";
                     break;
                 case DataBaseType.ODBC:
-                    // The ODBC string is still given to OleDbConnection, which needs a provider to
-                    // open.
-                    strConnectString = "DSN=" + StrDataSourceOrAccessPath + ";UID=" +
+                    // OleDbConnection reaches an ODBC data source through the MSDASQL provider.
+                    strConnectString = "Provider=MSDASQL;DSN=" + StrDataSourceOrAccessPath + ";UID=" +
                         strUserID + ";PWD=" + strPWD;
                     break;
             }
@@ -587,7 +582,7 @@ namespace JXC_MIS.DataTier
                     _SqlCmd.Connection = (SqlConnection)Connection;
                     // A closed connection returns -1 at once, with no dialog. The ExeSql wrappers
                     // treat -1 as a failure and clear the transaction flag. ExecuteNonQuery's own
-                    // -1, returned when no rows are counted, clears the flag the same way.
+                    // -1, returned on success when no rows are counted, is returned as 0.
                     if (_SqlCmd.Connection.State != ConnectionState.Open)
                         return -1;
                     //存储取传进来的参数
@@ -596,7 +591,7 @@ namespace JXC_MIS.DataTier
                         _SqlCmd.CommandType = CommandType.StoredProcedure;
                     else
                         _SqlCmd.CommandType = CommandType.Text;
-                    i = _SqlCmd.ExecuteNonQuery();
+                    i = Math.Max(_SqlCmd.ExecuteNonQuery(), 0);
                 }
                 else if (Connection.GetType().ToString() == "System.Data.OleDb.OleDbConnection")
                 {
@@ -609,7 +604,7 @@ namespace JXC_MIS.DataTier
                         _OleDbCmd.CommandType = CommandType.StoredProcedure;
                     else
                         _OleDbCmd.CommandType = CommandType.Text;
-                    i = _OleDbCmd.ExecuteNonQuery();
+                    i = Math.Max(_OleDbCmd.ExecuteNonQuery(), 0);
                 }
             }
             catch (Exception E)
@@ -717,6 +712,9 @@ namespace JXC_MIS.DataTier
                     //存储取传进来的参数
                     SqlCmd.CommandText = strSQL;
                     SqlCmd.CommandType = commandType;
+                    // Joins the pending transaction of this connection, which SqlClient requires.
+                    if (_SqlTran != null && _SqlTran.Connection == SqlCmd.Connection)
+                        SqlCmd.Transaction = _SqlTran;
                     sda.Fill(ds);
                 }
                 else if (Connection.GetType().ToString() == "System.Data.OleDb.OleDbConnection")

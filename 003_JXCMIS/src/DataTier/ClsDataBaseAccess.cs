@@ -173,9 +173,10 @@ namespace JXC_MIS.DataTier
 
 		private static string m_DBName = "db.inventory.example";
 
-		private static string m_DBUser = "sa";
+		// The login is taken from the program's settings (App.config), not written here.
+		private static string m_DBUser = System.Configuration.ConfigurationSettings.AppSettings["UserID"];
 
-		private static string m_DBPassword = "";
+		private static string m_DBPassword = System.Configuration.ConfigurationSettings.AppSettings["PassWord"];
 		#endregion
 
 

@@ -53,6 +53,8 @@ namespace Tests
 			Assert.Equal("", capacitors.Rows[0][0]);
 			Assert.Equal(2, Query("up_dalsavex_LibStore '电阻'").Rows.Count);
 			Assert.Equal(5, Query("up_ljs_LibStore '<全部>'").Rows.Count);
+			// The moving average walks the in/out detail without running past its rows or columns.
+			Assert.Null(Record.Exception(() => new ClsInitData().GetAvgPrice("CP0001", "2026-11-30")));
 		}
 
 		[Fact]

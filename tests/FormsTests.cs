@@ -45,6 +45,11 @@ namespace Tests
 			Assert.Equal(4, grid.Rows);
 			Assert.Equal("CP0003", grid.GetCellText(1, 1));
 			Assert.Equal("", grid.GetCellText(3, 1));
+			// Enter in the filter box reruns the list for the typed level.
+			ComboBox filter = Mis.Get<ComboBox>(store, "cbo_FliterValue");
+			filter.Text = "01";
+			Mis.Call(filter, "OnKeyPress", new KeyPressEventArgs('\r'));
+			Assert.Equal("CP0001", grid.GetCellText(1, 1));
 			store.Close();
 		}
 
@@ -113,6 +118,18 @@ namespace Tests
 			Assert.Equal("销售预收款", type);
 			Assert.StartsWith("SK", number);
 			list.Close();
+		}
+
+		[Fact]
+		public void QueryResultRunsItsQueryWithTheChosenDates()
+		{
+			var form = Mis.Open(new frmQueryResult { SQLName = "SELECT fcCode AS 代码, '@startdate' AS 起始 FROM I_Product" });
+			Mis.Press(form, "查询");
+			var grid = Mis.Get<ljs.MyFlexGrid>(form, "grd_Top");
+			Assert.NotEqual("", grid.GetCellText(1, 1));
+			Assert.Equal(Mis.Get<DateTimePicker>(form, "dtp_Start").Text, grid.GetCellText(1, 2));
+			Assert.NotEqual("@startdate", grid.GetCellText(1, 2));
+			form.Close();
 		}
 
 		[Fact]

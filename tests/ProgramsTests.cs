@@ -21,6 +21,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TestProgramListHidesWhenLeftAndAClickPicksTheRowUnderIt()
+		{
+			var form = new Test.Form1();
+			form.Show();
+			Application.DoEvents();
+			var list = Mis.Get<ListBox>(form, "lstList");
+			Mis.Call(form, "btnDown_Click", form, System.EventArgs.Empty);
+			Application.DoEvents();
+			Assert.True(list.Visible);
+			Mis.Get<TextBox>(form, "textBox1").Focus();
+			Application.DoEvents();
+			Assert.False(list.Visible);
+			var grid = Mis.Get<DataGrid>(form, "grd_Detail");
+			System.Drawing.Rectangle cell = grid.GetCellBounds(3, 1);
+			Mis.Call(form, "grd_Detail_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+			Assert.Equal("3", Mis.Get<TextBox>(form, "textBox1").Text);
+			form.Close();
+		}
+
+		[Fact]
 		public void GridTestShowsTheHeaderItsLoadWrites()
 		{
 			var form = new GridTest.Form1();

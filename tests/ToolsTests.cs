@@ -21,6 +21,9 @@ namespace Tests
 			Mis.Get<TextBox>(editor, "txt_MenuLevel").Text = "2";
 			Mis.Get<CheckBox>(editor, "chk_Visible").Checked = true;
 			Mis.Get<ComboBox>(editor, "cbo_LoadFormName").Text = "JXC_MIS.UserTier.CommonForm.frmDataEdit";
+			Mis.Get<TextBox>(editor, "txt_MenuLevel").Text = "二";
+			Assert.Equal("菜单级别必须是整数！", Dialogs.Run(() => Mis.Call(editor, "cmd_Save_Click", editor, EventArgs.Empty))[0]);
+			Mis.Get<TextBox>(editor, "txt_MenuLevel").Text = "2";
 			Assert.Empty(Dialogs.Run(() => Mis.Call(editor, "cmd_Save_Click", editor, EventArgs.Empty)));
 			editor.Close();
 			string[,] menu = new JXC_MIS.DataTier.ClsDataBase().GetDataArray(new JXC_MIS.DataTier.ClsDataBaseAccess().GetDataSet("Sys_ProMenuItem '张三'"));
@@ -128,8 +131,20 @@ namespace Tests
 			Mis.Call(form, "cmd_Add_Click", form, EventArgs.Empty);
 			Mis.Get<ComboBox>(form, "cbo_Desc").Text = "按类别查库存";
 			Mis.Get<ComboBox>(form, "cbo_Name").Text = "up_ljs_LibStore";
+			// 插入 with no entry selected adds the entry at the end of the parameter list.
+			var entries = Mis.Get<ListBox>(form, "lst_Text");
+			int count = entries.Items.Count;
+			entries.ClearSelected();
+			Mis.Get<ComboBox>(form, "cbo_Caption").Text = "产品类别";
+			Mis.Call(form, "button1_Click", form, EventArgs.Empty);
+			Assert.Equal(count + 1, entries.Items.Count);
+			Assert.Contains("产品类别", entries.Items[count].ToString());
 			Mis.Get<TextBox>(form, "txt_Parameter").Text = "1;产品类别;<全部>;C;10;;F";
+			Mis.Get<ComboBox>(form, "cbo_ColSum").Text = "1|2|3|4|5|";
 			Assert.Empty(Dialogs.Run(() => Mis.Call(form, "cmd_Save_Click", form, EventArgs.Empty)));
+			var query = new ClsQueryAttrib();
+			query.LoadQueryDesc("按类别查库存");
+			Assert.Equal("1|2|3|4|5|", query.ColSum);
 			var db = new JXC_MIS.DataTier.ClsDataBaseAccess();
 			var rows = db.GetDataSet("SELECT id FROM S_ProcedureInf WHERE fcDesc='按类别查库存'").Tables[0];
 			Assert.Equal(1, rows.Rows.Count);
@@ -169,6 +184,29 @@ namespace Tests
 			Assert.Equal("c7=c5*c6", cell.ColExpress);
 			Assert.True(cell.ColSum);
 			Assert.Equal("序号", new ClsCellAttrib { FormatString = columns[1] }.Caption);
+			// A blank lookup type before the return columns is no type.
+			Assert.True(string.IsNullOrEmpty(new ClsCellAttrib { FormatString = "^客户;;; ,1,2" }.RefertoType));
+		}
+
+		[Fact]
+		public void UnequalReturnColumnsLeaveTheRowsAsTheyWere()
+		{
+			var setup = Mis.Open(new frmDetailSetup { FormatString = "^序号;;T" });
+			var grid = Mis.Get<ljs.MyFlexGrid>(setup, "grd_Edit");
+			grid.Row = 1;
+			Mis.Get<TextBox>(setup, "txt_Caption").Text = "客户";
+			Mis.Get<ComboBox>(setup, "cbo_ReturnCols").Text = "1:2";
+			Mis.Get<ComboBox>(setup, "cbo_InputCols").Text = "3";
+			int rows = grid.Rows;
+			var shown = Dialogs.Run(() =>
+			{
+				Mis.Call(setup, "cmd_Add_Click", setup, EventArgs.Empty);
+				Mis.Call(setup, "cmd_Edit_Click", setup, EventArgs.Empty);
+			});
+			Assert.Equal(2, shown.Count(s => s.Contains("参照返回列数不等于目标对应列数")));
+			Assert.Equal(rows, grid.Rows);
+			Assert.Equal("^序号;;T", grid.GetCellText(1, 2));
+			setup.Close();
 		}
 
 		[Fact]

@@ -125,6 +125,7 @@ namespace Test
 			this.lstList.Size = new System.Drawing.Size(150, 134);
 			this.lstList.TabIndex = 27;
 			this.lstList.Visible = false;
+			this.lstList.Leave += new System.EventHandler(this.lstList_Leave);
 			// 
 			// btnDown
 			// 
@@ -665,9 +666,9 @@ namespace Test
 		{
 			DataGrid.HitTestInfo hi = grd_Detail.HitTest(e.X,e.Y) ;
 
-			grd_Detail.CurrentCell=new DataGridCell(2,-1);
+			grd_Detail.CurrentCell=new DataGridCell(hi.Row,hi.Column);
 
-			// Shows the row number read back from the grid after the assignment, not the row under
+			// Shows the row number read back from the grid after the assignment: the row under
 			// the click.
 			this.textBox1.Text=Convert.ToString(grd_Detail.CurrentCell.RowNumber);
 

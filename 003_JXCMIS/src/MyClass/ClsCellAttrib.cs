@@ -349,7 +349,7 @@ namespace JXC_MIS.MyClass
                     if (SubSectionNum >2 ) m_RefertoInputCols = SubFormatArray[2];   //输入栏位
                     // The type is kept only when its first character is numeric; otherwise
                     // RefertoType stays empty.
-                    if ( StrTemp != "" && Char.IsNumber(StrTemp.Trim(),0)) m_RefertoType = StrTemp.Trim(); 
+                    if ( StrTemp.Trim() != "" && Char.IsNumber(StrTemp.Trim(),0)) m_RefertoType = StrTemp.Trim(); 
                     SubFormatArray = null;
                 }
             }

@@ -644,12 +644,12 @@ namespace JXC_MIS.MyClass
 
 			newRS = newADO.GetDataSet("up_dalsavexInOutLibDeitail");
 
-			v_RecordNum = newRS.Tables[0].Rows.Count + 1 + 1; //包含标题行
-			v_FieldsNum = newRS.Tables[0].Columns.Count + 3 + 1; //包含序号列
+			v_RecordNum = newRS.Tables[0].Rows.Count + 1; //包含标题行
+			v_FieldsNum = newRS.Tables[0].Columns.Count + v_ParameterNum; //加上三个计算列
 
 			string[,] item = new string[v_RecordNum, v_FieldsNum];
 
-			for (int ii = 0; ii < v_FieldsNum; ii++)
+			for (int ii = 0; ii < v_FieldsNum - v_ParameterNum; ii++)
 			{
 				//第一行为标题
 				item[0, ii] = newRS.Tables[0].Columns[ii].Caption;
@@ -664,8 +664,8 @@ namespace JXC_MIS.MyClass
 					newRow = newRS.Tables[0].Rows[ii - 1];
 					item[ii, 0] = ii.ToString();
 					for (int jj = 0; jj < v_FieldsNum - v_ParameterNum; jj++)
-					{
 						item[ii, jj] = newRow[jj].ToString();
+					{
 						v_InQty = double.Parse(item[ii, 4]);
 						//进库数量
 						v_InPrice = double.Parse(item[ii, 5]);

@@ -204,7 +204,7 @@ namespace JXC_MIS.MyClass
 
 			// Looks up by description and takes the first matching row. The id column must parse
 			// as int.
-			newRS = newADO.GetDataSet("Select fcDesc,fcName,fcParameterList,fcConnectReceipt,fcConnectNextQuery,id from S_ProcedureInf where fcDesc='" +
+			newRS = newADO.GetDataSet("Select fcDesc,fcName,fcParameterList,fcConnectReceipt,fcConnectNextQuery,id,fcColSum from S_ProcedureInf where fcDesc='" +
 					SqlText(p_Name) + "'");
 			if (newRS == null)
 				return;
@@ -218,6 +218,7 @@ namespace JXC_MIS.MyClass
 			m_ConnectReceipt = newRow[3].ToString();
 			m_ConnectNextQuery = newRow[4].ToString();
 			m_KeyId = int.Parse(newRow[5].ToString());
+			m_ColSum = newRow[6].ToString();
 		}
 
 		/// <summary>

@@ -756,9 +756,9 @@ namespace JXC_MIS.MyClass
 			string p_BigMoney="";
 			if(!IsNum(p_Money))
 				return p_BigMoney;
-			// The amount is checked as a number first, since it is placed unquoted in the SQL
-			// call.
-			string p_SQL="SELECT dbo.ChangeBigSmall(" + p_Money + ")";
+			// The amount is checked as a number first, and placed unquoted in the SQL call in
+			// invariant form, so "1,234.5" is passed as 1234.5.
+			string p_SQL="SELECT dbo.ChangeBigSmall(" + double.Parse(p_Money).ToString(CultureInfo.InvariantCulture) + ")";
 			System.Data.DataSet tmpDataSet=new System.Data.DataSet();
 			tmpDataSet=AdoDB.GetDataSet(p_SQL);
 			if (tmpDataSet.Tables[0].Rows.Count>0) 

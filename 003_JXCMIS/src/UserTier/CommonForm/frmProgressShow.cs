@@ -134,11 +134,12 @@ namespace JXC_MIS.UserTier.CommonForm
 
         /// <summary>
         /// Starts two threads on load: one runs Show, the other runs PbrShow, which steps the bar
-        /// and then closes the form.
+        /// and then closes the form. The threads hand every control call to the UI thread, which
+        /// owns the controls.
         /// </summary>
         private void frmProgressShow_Load(object sender, System.EventArgs e)
         {
-			System.Threading.Thread t6 =new System.Threading.Thread(new System.Threading.ThreadStart(this.Show));
+			System.Threading.Thread t6 =new System.Threading.Thread(new System.Threading.ThreadStart(delegate { Invoke(new MethodInvoker(this.Show)); }));
 			t6.Start();
 
 			System.Threading.Thread t=new System.Threading.Thread(new System.Threading.ThreadStart(this.PbrShow));
@@ -183,15 +184,14 @@ namespace JXC_MIS.UserTier.CommonForm
         { 
             // The range is set before Value is stepped, because a Value above Maximum (default
             // 100) throws. The loop ends at 1999, one below Maximum.
-            this.pbr.Maximum=2000;
-            this.pbr.Minimum=0; 
+            Invoke(new MethodInvoker(delegate { this.pbr.Maximum=2000; this.pbr.Minimum=0; }));
 
             for (int ii=0;ii<2000;ii++)
             {
-                this.pbr.Value =ii;
+                Invoke(new MethodInvoker(delegate { this.pbr.Value =ii; }));
             }
 
-            this.Close();
+            Invoke(new MethodInvoker(this.Close));
         }
 
         /// <summary>

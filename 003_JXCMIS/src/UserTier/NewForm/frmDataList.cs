@@ -6,7 +6,8 @@ namespace JXC_MIS.UserTier.NewForm
 {
 	/// <summary>
 	/// List screen with a toolbar, a data grid and a hidden filter panel. The toolbar, grid, filter
-	/// panel and its query buttons are protected so derived screens can show, hide and handle them.
+	/// panel, its fields and its buttons are protected so derived screens can show, hide and
+	/// handle them.
 	/// </summary>
 	public class frmDataList : System.Windows.Forms.Form
 	{
@@ -35,9 +36,9 @@ namespace JXC_MIS.UserTier.NewForm
 		#endregion
 		protected System.Windows.Forms.ImageList img_ImageList;
 		protected System.Windows.Forms.StatusBar sbr_StatusBar;
-		private System.Windows.Forms.ComboBox cbo_Value;
-		private System.Windows.Forms.DateTimePicker dt_Date;
-		private System.Windows.Forms.Button cmd_Close;
+		protected System.Windows.Forms.ComboBox cbo_Value;
+		protected System.Windows.Forms.DateTimePicker dt_Date;
+		protected System.Windows.Forms.Button cmd_Close;
 		private System.Windows.Forms.Label lblCaption;
 		protected System.Windows.Forms.Button cmd_Cancel;
 		protected System.Windows.Forms.Button cmd_ExeQuery;

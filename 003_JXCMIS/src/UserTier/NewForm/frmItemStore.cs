@@ -338,7 +338,7 @@ namespace JXC_MIS.UserTier.NewForm
 			this.spt_H.Visible=true;
 			this.spt_H.BringToFront();
 			ShowResize();
-			ShowData("王小明");
+			ShowData(this.cbo_FliterValue.Text);
 			//添加列
 			int k=this.dst.Tables[0].Columns.Count;
 			for(int i=0;i<k;i++)
@@ -359,9 +359,9 @@ namespace JXC_MIS.UserTier.NewForm
 			dst=newADO.GetDataSet("up_ljs_LibStore '"+p_Filter.Replace("'","''")+"'");
 			grd_Top.DataSource=dst.Tables[0];
 			int k=dst.Tables[0].Rows.Count;
-			// Writes 1-based numbers, so three rows show "1", "2", "3".
+			// Writes 1-based numbers into column 0, so three rows show "1", "2", "3".
 			for(int i=1;i<k+1;i++)
-				this.grd_Top[i-1,grd_Top.CurrentCell.ColumnNumber] =i.ToString();
+				this.grd_Top[i-1,0] =i.ToString();
 			this.grd_Top.CaptionText="库存查询结果:   共"+k.ToString()+"行";
 
 		}

@@ -259,7 +259,8 @@ namespace JXC_MIS.UserTier.NewForm
 			this.spt_H.BringToFront();
 
 			ShowResize();
-            ShowData(this.grd_Top,m_SQLName);
+            MasterSql=m_SQLName;
+            ShowData(this.grd_Top,MasterSql);
 		}
 
         /// <summary>
@@ -314,9 +315,9 @@ namespace JXC_MIS.UserTier.NewForm
                 case "刷新":
                     return;
                 case "查询":
-                    // Each @startdate and @enddate in MasterSql is replaced with the text of
-                    // dtp_Start and dtp_End. MasterSql keeps its placeholders, so every query
-                    // starts from them.
+                    // Each @startdate and @enddate in MasterSql (the SQLName query) is replaced with
+                    // the text of dtp_Start and dtp_End. MasterSql keeps its placeholders, so every
+                    // query starts from them.
                     string s=MasterSql.Replace("@startdate",this.dtp_Start.Text);
 
                     s=s.Replace("@enddate",this.dtp_End.Text);

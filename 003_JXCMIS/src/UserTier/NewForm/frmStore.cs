@@ -128,6 +128,7 @@ namespace JXC_MIS.UserTier.NewForm
 			this.cbo_FliterValue.Size = new System.Drawing.Size(170, 20);
 			this.cbo_FliterValue.TabIndex = 25;
 			this.cbo_FliterValue.Text = "<全部>";
+			this.cbo_FliterValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbo_FliterValue_KeyPress);
 			// 
 			// cbo_FilterName
 			// 

@@ -746,11 +746,13 @@ namespace JXC_MIS.UserTier.ToolForm
 		private void cmd_Add_Click(object sender, System.EventArgs e)
 		{
 			// Inserts at the current row and numbers only that row with its grid row index. Other
-			// rows keep their numbers.
+			// rows keep their numbers. A format refused by GetTextString inserts nothing.
+			string strFormat=GetTextString();
+			if(strFormat==null) return;
 			grd_Edit.RowInsert("",grd_Edit.Row);
 			grd_Edit.SetCellText(grd_Edit.Row,0,grd_Edit.Row.ToString());
 			grd_Edit.SetCellText(grd_Edit.Row,1,txt_Caption.Text);
-			grd_Edit.SetCellText(grd_Edit.Row,2,GetTextString());
+			grd_Edit.SetCellText(grd_Edit.Row,2,strFormat);
 		
 		}
 		/// <summary>
@@ -836,6 +838,9 @@ namespace JXC_MIS.UserTier.ToolForm
 			cbo_ColSum.Text="";
 			txt_RefertoDataSource.Text="";
 			cbo_NoDataBind.Text="";
+			cbo_ReturnCols.Text="";
+			cbo_InputCols.Text="";
+			cbo_ShowFormat.Text="";
 		}
 		/// <summary>
 		/// Joins column 2 of every row below the header with '|', the same separator GetText splits
@@ -873,8 +878,11 @@ namespace JXC_MIS.UserTier.ToolForm
 
 		private void cmd_Edit_Click(object sender, System.EventArgs e)
 		{
+			// A format refused by GetTextString leaves the row as it was.
+			string strFormat=GetTextString();
+			if(strFormat==null) return;
 			grd_Edit.SetCellText(grd_Edit.Row,1,txt_Caption.Text);
-			grd_Edit.SetCellText(grd_Edit.Row,2,GetTextString());
+			grd_Edit.SetCellText(grd_Edit.Row,2,strFormat);
 		}
 
 		private void groupBox1_Enter(object sender, System.EventArgs e)

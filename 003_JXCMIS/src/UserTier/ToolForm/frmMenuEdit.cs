@@ -481,18 +481,20 @@ namespace JXC_MIS.UserTier.ToolForm
 		{
 			string strSql="";
 			string strVisible="0";
+			int intLevel;
 			if(chk_Visible.Checked)
 				strVisible="1";
 			if(txt_MenuCode.Text=="")
 				MessageBox.Show("菜单编码不能为空！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			else if(txt_MenuLevel.Text=="")
 				MessageBox.Show("菜单级别不能为空！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+			else if(!int.TryParse(txt_MenuLevel.Text,out intLevel))
+				MessageBox.Show("菜单级别必须是整数！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			else
 			{
 				// The level goes into the SQL unquoted, so it is parsed and printed back as a
-				// number; for example, "03" becomes "3". Text that is not a number makes int.Parse
-				// throw.
-				string strLevel=int.Parse(txt_MenuLevel.Text).ToString();
+				// number; for example, "03" becomes "3".
+				string strLevel=intLevel.ToString();
 				if(!w_EidtFlag)
 				{
 					

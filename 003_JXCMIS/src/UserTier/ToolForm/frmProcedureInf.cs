@@ -964,7 +964,9 @@ namespace JXC_MIS.UserTier.ToolForm
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			lst_Text.Items.Insert(lst_Text.Items.IndexOf(lst_Text.Text),GetTextString());
+			// Inserts before the selected entry, or at the end when none is selected.
+			int index=lst_Text.Items.IndexOf(lst_Text.Text);
+			lst_Text.Items.Insert(index<0 ? lst_Text.Items.Count : index,GetTextString());
 			txt_Parameter.Text=GetParameterChar();
 		}
 

@@ -604,8 +604,8 @@ namespace JXC_MIS.UserTier.ToolForm
 			ToolEnabled(true);
 			int intRow;
 			intRow=grd_Edit.Rows;
-			// Clears column 1 from row 0 upward, so every setting starts blank for a new template.
-			for(int i=0;i<intRow;i++)grd_Edit.SetCellText(i,1,"");
+			// Clears column 1 below the header row, so every setting starts blank for a new template.
+			for(int i=1;i<intRow;i++)grd_Edit.SetCellText(i,1,"");
 		}
 		/// <summary>
 		/// Writes one INSERT that lists a column for each grid row from 1 to Rows-1. In modify

@@ -138,7 +138,7 @@ namespace System.Windows.Forms
             int intRowCount = GetRowCount(p_dataGrid);
             
             Graphics g = p_dataGrid.CreateGraphics();
-            intRet = (int)(g.MeasureString(intRowCount.ToString(),p_font).Width) + intGap + 1;
+            intRet = (int)(g.MeasureString(intRowCount.ToString(),p_font ?? p_dataGrid.Font).Width) + intGap + 1;
             g.Dispose();
             g = null;
 

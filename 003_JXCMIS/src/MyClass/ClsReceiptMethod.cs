@@ -785,11 +785,11 @@ namespace JXC_MIS.MyClass
 				return;
 			int len;
 			len=p_combo.Length;
-			// The last item is never checked, and the first item sorting after the typed text is
+			// The first item, compared in lower case, that equals or sorts after the typed text is
 			// chosen, not an exact prefix match.
-			for(int i=0;i<MaxRow;i++)
+			for(int i=0;i<=MaxRow;i++)
 			{
-				if(CboReceiptNo.Items[i].ToString().CompareTo(p_combo)>=1)
+				if(CboReceiptNo.Items[i].ToString().ToLower().CompareTo(p_combo)>=0)
 				{
 					CboReceiptNo.SelectedIndex=i;
 					break;

@@ -415,7 +415,8 @@ namespace JXC_MIS.UserTier.CommonForm
 
 			//所选择的字段
 			g_String=this.cbo_FieldName.Text.Split(new char[]{';'});
-			if(!this.bAndOr && this.cbo_AndOr.Text=="")
+			// The first condition opens the Where clause; a connector chosen for it is ignored.
+			if(!this.bAndOr)
 			{
 				this.txt_SQL1.Text=this.txt_SQL1.Text+" Where ";
 			}
@@ -438,7 +439,7 @@ namespace JXC_MIS.UserTier.CommonForm
 				s_WhereT=g_String[1].Trim();
 			}
 			g_String=null;
-			if(this.cbo_AndOr.Text!="")
+			if(this.bAndOr && this.cbo_AndOr.Text!="")
 			{
 				g_String=this.cbo_AndOr.Text.Split(new char[]{'|'});
 			}

@@ -23,9 +23,7 @@ namespace Tests
 		[Fact]
 		public void TestProgramListHidesWhenLeftAndAClickPicksTheRowUnderIt()
 		{
-			var form = new Test.Form1();
-			form.Show();
-			Application.DoEvents();
+			var form = Mis.Open(new Test.Form1());
 			var list = Mis.Get<ListBox>(form, "lstList");
 			Mis.Call(form, "btnDown_Click", form, System.EventArgs.Empty);
 			Application.DoEvents();
@@ -59,9 +57,7 @@ namespace Tests
 		[Fact]
 		public void TestProgramToolbarShowsTheProgressDialogAndKeepsRunning()
 		{
-			var form = new Test.Form1();
-			form.Show();
-			Application.DoEvents();
+			var form = Mis.Open(new Test.Form1());
 			ToolBar bar = Mis.Get<ToolBar>(form, "tlb_toolBar");
 			Form dialog = null;
 			int progress = 0;

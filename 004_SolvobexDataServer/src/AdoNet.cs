@@ -73,13 +73,13 @@ namespace Solvobex.DataServer
 			{
 				_SqlConn=(SqlConnection)DbConn;
 				m_strConnectionString=p_ConnectionString;
-				return (SqlConnection)DbConn;
+				return DbConn;
 			}
 			else
 			{
 				_OleDbConn=(OleDbConnection)DbConn;
 				m_strConnectionString=p_ConnectionString;
-				return (OleDbConnection)DbConn;
+				return DbConn;
 			}
 		}
 
@@ -105,7 +105,7 @@ namespace Solvobex.DataServer
 		/// <param name="PWD">口令</param>
 		public SqlConnection GetSqlConn(string Computer, string DefaultDataBase, string UserID, string PWD)
 		{
-			_SqlConn=(SqlConnection)GetSqlConnection(Computer, DefaultDataBase, UserID, PWD);
+			_SqlConn=GetSqlConnection(Computer, DefaultDataBase, UserID, PWD);
             m_strConnectionString = _SqlConn.ConnectionString;
 			return _SqlConn;
 		}
@@ -144,7 +144,7 @@ namespace Solvobex.DataServer
 		/// <param name="PWD">数据口令</param>
 		public OleDbConnection GetOleDbConn(DataBaseType DataBase, string DataSourceOrAccessPath, string DefaultDataBaseOrAccessDatabasePassword, string UserID, string PWD)
 		{
-			_OleDbConn=(OleDbConnection)GetOleDbConnection(DataBase, DataSourceOrAccessPath, DefaultDataBaseOrAccessDatabasePassword, UserID, PWD);
+			_OleDbConn=GetOleDbConnection(DataBase, DataSourceOrAccessPath, DefaultDataBaseOrAccessDatabasePassword, UserID, PWD);
             m_strConnectionString = _OleDbConn.ConnectionString;
             return _OleDbConn;
 		}
@@ -549,13 +549,13 @@ namespace Solvobex.DataServer
 			}
 			catch(Exception e)
 			{
-				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message.ToString(),"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
+				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message,"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
 			}
 		
 			// The connection is returned even when Open failed and the warning was shown, so
 			// callers must check State before use rather than test for null.
-			if(blnSqlConnection) return (Object)objSqlConn;
-			else	return (Object)objOleDbConn;
+			if(blnSqlConnection) return objSqlConn;
+			else	return objOleDbConn;
 		}
 
 		/// <summary>
@@ -580,13 +580,13 @@ namespace Solvobex.DataServer
 			}
 			catch(Exception e)
 			{
-				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message.ToString(),"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
+				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message,"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
 				// Unlike GetDbConnection, this path returns null on failure, so callers that read
 				// ConnectionString or State on the result will throw.
 				objSqlConn= null;
 			}
 			
-			return (SqlConnection)objSqlConn; 
+			return objSqlConn;
 		}	
 
 		public OleDbConnection GetOleDbConnection(DataBaseType DataBase,  string StrDataSourceOrAccessPath,string strDefaultDataBaseOrAccessDatabasePassword,string strUserID, string strPWD)
@@ -629,13 +629,13 @@ namespace Solvobex.DataServer
 			}
 			catch(Exception e)
 			{
-				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message.ToString(),"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
+				MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n详细信息："+e.Message,"提示",MessageBoxButtons.OK ,MessageBoxIcon.Warning );
 				// Returns null on failure. If DataBase matched no case, the connection string
 				// stays empty and Open fails here.
 				objOleDbConn= null;
 			}
 
-			return (OleDbConnection)objOleDbConn;  
+			return objOleDbConn;
 		}
 		#endregion
 

@@ -15,7 +15,7 @@ namespace Solvobex.DataServer
             // connection.
             ado = new AdoNet(true);
             // The connection is opened at construction; if that fails GetSqlConnection shows a
-            // warning and returns null, and line 865 then attaches null.
+            // warning and returns null, and the command below is then given no connection.
             // The server and login come from the library's settings (Solvobex.DataServer.dll.config).
             System.Configuration.KeyValueConfigurationCollection settings = System.Configuration.ConfigurationManager.OpenExeConfiguration(GetType().Assembly.Location).AppSettings.Settings;
             _sysConn = ado.GetSqlConn(settings["ServerName"].Value, settings["Database"].Value, settings["UserID"].Value, settings["PassWord"].Value);
@@ -72,9 +72,7 @@ namespace Solvobex.DataServer
 
 		public int ExeSql(string strSQL)
 		{
-			int intReturn;
-			intReturn=ado.ExeSql(strSQL,_sysConn);
-			return intReturn;
+			return ado.ExeSql(strSQL,_sysConn);
 		}
 		#endregion
 
@@ -101,8 +99,7 @@ namespace Solvobex.DataServer
 		/// </summary>
 		public DataSet GetDataSet(string strSQL)
 		{
-			DataSet curDataSet=ado.GetDataSet(strSQL,_sysConn);			
-			return curDataSet;
+			return ado.GetDataSet(strSQL,_sysConn);
 		}
 
 		/// <summary>
@@ -113,8 +110,7 @@ namespace Solvobex.DataServer
 		{
 			// Runs whatever text and type were last set on the shared command, including those
 			// left by an earlier ExeSql call.
-			DataSet curDataSet=ado.GetDataSet(sysCmd);			
-			return curDataSet;
+			return ado.GetDataSet(sysCmd);
 		}
 
 		/// <summary>
@@ -123,8 +119,7 @@ namespace Solvobex.DataServer
 		public DataSet GetDataSet(Object Command)
 			//overload method
 		{
-			DataSet curDataSet=ado.GetDataSet(Command);			
-			return curDataSet;
+			return ado.GetDataSet(Command);
 		}
 		#endregion
 	}

@@ -132,8 +132,7 @@ namespace JXC_MIS.DataTier
 		public int ExeSql(string strSQL)
 		{						
 			// Runs on the connection opened in the constructor; after Close() that field is null.
-			int intReturn = ado.ExeSql(strSQL, this._sysConn);
-			return intReturn;
+			return ado.ExeSql(strSQL, this._sysConn);
 		}
 
 		public void Close()
@@ -163,7 +162,7 @@ namespace JXC_MIS.DataTier
 			if (strSQL=="") return null;
 
 			//ado
-			return ado.GetDataSet(strSQL, (object)this._sysConn);
+			return ado.GetDataSet(strSQL, this._sysConn);
 		}
 
 		/// <summary>
@@ -173,7 +172,7 @@ namespace JXC_MIS.DataTier
 		public System.Data.DataSet GetDataSet()
 		{
 			//ado
-			return ado.GetDataSet((object)this.sysCmd);
+			return ado.GetDataSet(this.sysCmd);
 		}
 
 		/// <summary>

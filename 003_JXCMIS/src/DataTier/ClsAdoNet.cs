@@ -393,12 +393,12 @@ namespace JXC_MIS.DataTier
         //static ExeSql 方法
         public static int ExeSql(string strSQL, string ConnectionString)
         {
-            int ExecuteSql = -1;
+            int iRets = -1;
             string strMsg = "";
             //Sql Server Command
-            SqlCommand SqlCmd = new SqlCommand();
+            SqlCommand sqlCmd = new SqlCommand();
             //OleDb Command
-            OleDbCommand OleDbCmd = new OleDbCommand();
+            OleDbCommand oledbCmd = new OleDbCommand();
 
             try
             {
@@ -407,23 +407,23 @@ namespace JXC_MIS.DataTier
                 // "Provider=SQLOLEDB;..." goes to OLE DB.
                 if (ConnectionString.ToUpper().IndexOf("PROVIDER") < 0)
                 {
-                    SqlCmd.Connection = new SqlConnection();
-                    SqlCmd.Connection.ConnectionString = ConnectionString;
-                    SqlCmd.Connection.Open();
-                    SqlCmd.CommandText = strSQL;
-                    SqlCmd.CommandType = CommandType.Text;
-                    ExecuteSql = SqlCmd.ExecuteNonQuery();
-                    SqlCmd.Connection.Close();
+                    sqlCmd.Connection = new SqlConnection();
+                    sqlCmd.Connection.ConnectionString = ConnectionString;
+                    sqlCmd.Connection.Open();
+                    sqlCmd.CommandText = strSQL;
+                    sqlCmd.CommandType = CommandType.Text;
+                    iRets = sqlCmd.ExecuteNonQuery();
+                    sqlCmd.Connection.Close();
                 }
                 else
                 {
-                    OleDbCmd.Connection = new OleDbConnection();
-                    OleDbCmd.Connection.ConnectionString = ConnectionString;
-                    OleDbCmd.Connection.Open();
-                    OleDbCmd.CommandText = strSQL;
-                    OleDbCmd.CommandType = CommandType.Text;
-                    ExecuteSql = OleDbCmd.ExecuteNonQuery();
-                    OleDbCmd.Connection.Close();
+                    oledbCmd.Connection = new OleDbConnection();
+                    oledbCmd.Connection.ConnectionString = ConnectionString;
+                    oledbCmd.Connection.Open();
+                    oledbCmd.CommandText = strSQL;
+                    oledbCmd.CommandType = CommandType.Text;
+                    iRets = oledbCmd.ExecuteNonQuery();
+                    oledbCmd.Connection.Close();
                 }
             }
             catch (Exception E)
@@ -436,10 +436,10 @@ namespace JXC_MIS.DataTier
                 // of an exception.
                 if (strMsg != "")
                     System.Windows.Forms.MessageBox.Show(strMsg + "\n" + strSQL, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                SqlCmd = null;
-                OleDbCmd = null;
+                sqlCmd = null;
+                oledbCmd = null;
             }
-            return ExecuteSql;
+            return iRets;
         }
 
         //GetDbConnection 方法获取一个数据库连接,返回的类型为object
@@ -469,7 +469,7 @@ namespace JXC_MIS.DataTier
                 // returned. Callers such as GetDbConn store it and the connection string as if it
                 // had succeeded.
                 System.Windows.Forms.MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n"
-                    + "详细信息：" + Ex.Message.ToString(), "提示",
+                    + "详细信息：" + Ex.Message, "提示",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
             if (blnSqlConnection)
@@ -493,7 +493,7 @@ namespace JXC_MIS.DataTier
             catch (Exception Ex)
             {
                 System.Windows.Forms.MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n"
-                    + "详细信息：" + Ex.Message.ToString(), "提示",
+                    + "详细信息：" + Ex.Message, "提示",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 // On failure this returns null. GetSqlConn(string,...) then throws on
                 // ConnectionString inside its try and returns null.
@@ -548,7 +548,7 @@ namespace JXC_MIS.DataTier
             catch (Exception Ex)
             {
                 System.Windows.Forms.MessageBox.Show("错误提示：数据库打开失败，请与管理员联系！\n"
-                    + "详细信息：" + Ex.Message.ToString(), "提示",
+                    + "详细信息：" + Ex.Message, "提示",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 oledbconn = null;
             }
@@ -680,10 +680,8 @@ namespace JXC_MIS.DataTier
         }
         public System.Data.DataSet GetDataSet(string strSqlOrTableOrView, object Connection)
         {
-            string strSQL = strSqlOrTableOrView;
-            System.Data.CommandType commandType = System.Data.CommandType.Text;
             // Plain-text overload; the text is never run as a procedure here.
-            return GetDataSet(strSQL, Connection, commandType);
+            return GetDataSet(strSqlOrTableOrView, Connection, System.Data.CommandType.Text);
         }
         public System.Data.DataSet GetDataSet(string strSQL, object Connection, System.Data.CommandType commandType)
         {
@@ -691,8 +689,8 @@ namespace JXC_MIS.DataTier
             DataSet ds = new DataSet();
 
             //创建新SqlCommand对象
-            SqlCommand SqlCmd = new SqlCommand();
-            OleDbCommand OleCmd = new OleDbCommand();
+            SqlCommand objSqlCommand = new SqlCommand();
+            OleDbCommand objOleDbCommand = new OleDbCommand();
             SqlDataAdapter sda = new SqlDataAdapter();
             OleDbDataAdapter oda = new OleDbDataAdapter();
             //检查连接对象类型
@@ -703,29 +701,29 @@ namespace JXC_MIS.DataTier
             {
                 if (Connection.GetType().ToString() == "System.Data.SqlClient.SqlConnection")
                 {
-                    sda.SelectCommand = SqlCmd;
-                    SqlCmd.Connection = (SqlConnection)Connection;
+                    sda.SelectCommand = objSqlCommand;
+                    objSqlCommand.Connection = (SqlConnection)Connection;
                     // A closed connection returns null, while a fill error returns an empty
                     // DataSet. Callers must handle both.
-                    if (SqlCmd.Connection.State != ConnectionState.Open)
+                    if (objSqlCommand.Connection.State != ConnectionState.Open)
                         return null;
                     //存储取传进来的参数
-                    SqlCmd.CommandText = strSQL;
-                    SqlCmd.CommandType = commandType;
+                    objSqlCommand.CommandText = strSQL;
+                    objSqlCommand.CommandType = commandType;
                     // Joins the pending transaction of this connection, which SqlClient requires.
-                    if (_SqlTran != null && _SqlTran.Connection == SqlCmd.Connection)
-                        SqlCmd.Transaction = _SqlTran;
+                    if (_SqlTran != null && _SqlTran.Connection == objSqlCommand.Connection)
+                        objSqlCommand.Transaction = _SqlTran;
                     sda.Fill(ds);
                 }
                 else if (Connection.GetType().ToString() == "System.Data.OleDb.OleDbConnection")
                 {
-                    oda.SelectCommand = OleCmd;
-                    OleCmd.Connection = (OleDbConnection)Connection;
-                    if (OleCmd.Connection.State != ConnectionState.Open)
+                    oda.SelectCommand = objOleDbCommand;
+                    objOleDbCommand.Connection = (OleDbConnection)Connection;
+                    if (objOleDbCommand.Connection.State != ConnectionState.Open)
                         return null;
                     //存储取传进来的参数
-                    OleCmd.CommandText = strSQL;
-                    OleCmd.CommandType = commandType;
+                    objOleDbCommand.CommandText = strSQL;
+                    objOleDbCommand.CommandType = commandType;
                     oda.Fill(ds);
                 }
             }
@@ -738,8 +736,8 @@ namespace JXC_MIS.DataTier
                 if (strMsg != "")
                     System.Windows.Forms.MessageBox.Show(strMsg, "提示",
                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                SqlCmd = null;
-                OleCmd = null;
+                objSqlCommand = null;
+                objOleDbCommand = null;
                 sda = null;
                 oda = null;
             }

@@ -24,8 +24,6 @@ namespace JXC_MIS.DataTier
         public string[,] OpenOrder(string p_sql)
         {
             string[,] str_orderInfo = new string[10, 10];
-            int i = str_orderInfo.GetUpperBound(0) + 1;
-            int j = str_orderInfo.GetUpperBound(1) + 1;
             try
             {
                 newADO.ExeSql(p_sql);
@@ -47,11 +45,10 @@ namespace JXC_MIS.DataTier
         {
             try
             {
-                DataSet ds = new DataSet(); // 建立新的DataSet　
                 // The rows are appended to the existing items, which are not cleared first. Only
                 // column 0 of each row is shown. Any failure is swallowed and leaves the list as
                 // it was.
-                ds = newADO.GetDataSet(p_SQL);
+                DataSet ds = newADO.GetDataSet(p_SQL);
                 int intNum = ds.Tables[0].Rows.Count;
                 if (intNum > 0)
                 {
@@ -119,11 +116,10 @@ namespace JXC_MIS.DataTier
         }
         public string[,] GetDataArray(string p_SQL)
         {
-            DataSet dst = new DataSet();
             // Any failure, including a null DataSet, returns null just as zero rows does.
             try
             {
-                dst = newADO.GetDataSet(p_SQL);
+                DataSet dst = newADO.GetDataSet(p_SQL);
                 int introw = dst.Tables[0].Rows.Count;
                 int intcol = dst.Tables[0].Columns.Count;
                 //如果数据大于0
@@ -150,8 +146,7 @@ namespace JXC_MIS.DataTier
         }
         public string[,] GetDataArray(string p_SQL, int p_Caption)
         {
-            DataSet dst = new DataSet();
-            dst = newADO.GetDataSet(p_SQL);
+            DataSet dst = newADO.GetDataSet(p_SQL);
             // There is one extra row for the captions and one extra column for the row number. For
             // example, 3 rows by 2 columns give a 4 by 3 array, with [0,0]="NO" and [i,0]=i for
             // data rows 1 to 3.
@@ -184,8 +179,7 @@ namespace JXC_MIS.DataTier
         {
             try
             {
-                DataSet dst = new DataSet();
-                dst = newADO.GetDataSet(p_SQL);
+                DataSet dst = newADO.GetDataSet(p_SQL);
                 // Row 0 holds the column captions and data starts at row 1. For example, 3 result
                 // rows give a 4-row array.
                 int introw = dst.Tables[0].Rows.Count + 1;
@@ -218,8 +212,7 @@ namespace JXC_MIS.DataTier
         }
         public string[,] GetDataArray(string p_SQL, bool p_ColCaption)
         {
-            DataSet dst = new DataSet();
-            dst = newADO.GetDataSet(p_SQL);
+            DataSet dst = newADO.GetDataSet(p_SQL);
             // There is no header row. Zero rows give null.
             int introw = dst.Tables[0].Rows.Count;
             int intcol = dst.Tables[0].Columns.Count;

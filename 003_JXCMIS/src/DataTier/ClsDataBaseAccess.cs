@@ -105,9 +105,7 @@ namespace JXC_MIS.DataTier
 
 		public int ExeSql(string strSQL)
 		{
-			int iResult = this.ado.ExeSql(strSQL,_sysConn);
-
-			return iResult;
+			return this.ado.ExeSql(strSQL,_sysConn);
 		}
 
 		public void Close()
@@ -143,15 +141,13 @@ namespace JXC_MIS.DataTier
 			if( strSQL=="" )
 				return null;
 
-			System.Data.DataSet ds = this.ado.GetDataSet(strSQL,(object)_sysConn);
-
-            return ds;
+			return this.ado.GetDataSet(strSQL,_sysConn);
 		}
 
 
 		public System.Data.DataSet GetDataSet(string strSQL,System.Data.CommandType commandType)
 		{			
-			return this.ado.GetDataSet(strSQL,(object)_sysConn,commandType);
+			return this.ado.GetDataSet(strSQL,_sysConn,commandType);
 		}
 
 		/// <summary>
@@ -159,7 +155,7 @@ namespace JXC_MIS.DataTier
 		/// </summary>
 		public System.Data.DataSet GetDataSet()
 		{			
-			return this.ado.GetDataSet((object)this.sysCmd);
+			return this.ado.GetDataSet(this.sysCmd);
 		}
 
 		public System.Data.DataSet GetDataSet(object Command)

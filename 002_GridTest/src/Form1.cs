@@ -102,7 +102,7 @@ namespace GridTest
             // 
             this.Mmnu_Paste.Index = 1;
             this.Mmnu_Paste.Text = "粘贴";
-            this.Mmnu_Paste.Click += new System.EventHandler(this.menuItem3_Click);
+            this.Mmnu_Paste.Click += new System.EventHandler(this.Mmnu_Paste_Click);
             // 
             // Mmnu_Help
             // 
@@ -242,7 +242,7 @@ namespace GridTest
             myFlexGrid1.FormatString1 = "0序号|1产品代码|2产品名称|3产品型号|4需方型号|5包装形式|6最小包装量|7单位|8仓库|9入库日期|10入库数量|11入库单价|12入库金额|13出库数量|14出库单价|15出库金额|16库存数量|17平均单价|18金额|19|20|21|22|23|24  |25   |26    |27     ";
         }
 
-        private void menuItem3_Click(object sender, System.EventArgs e)
+        private void Mmnu_Paste_Click(object sender, System.EventArgs e)
         {
         }
 

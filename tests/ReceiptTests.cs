@@ -245,7 +245,7 @@ namespace Tests
 			new ClsDataBaseAccess().ExeSql("INSERT INTO R_Sell (fcSellNo, fcOperator, fcCustomerCode) VALUES ('XSL001', '张三', 'KH0003')");
 			var sell = Mis.Open(new frmSell());
 			DataTable sales = null;
-			Dialogs.Run(() => Mis.Call(sell, "menuItem1_Click", sell, EventArgs.Empty), DialogResult.None, look =>
+			Dialogs.Run(() => Mis.Call(sell, "mnu_CusQuery_Click", sell, EventArgs.Empty), DialogResult.None, look =>
 			{
 				sales = (DataTable)Mis.Get<DataGrid>(look, "grd_List").DataSource;
 				look.Close();

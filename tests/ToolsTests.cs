@@ -136,7 +136,7 @@ namespace Tests
 			int count = entries.Items.Count;
 			entries.ClearSelected();
 			Mis.Get<ComboBox>(form, "cbo_Caption").Text = "产品类别";
-			Mis.Call(form, "button1_Click", form, EventArgs.Empty);
+			Mis.Call(form, "cmd_Insert_Click", form, EventArgs.Empty);
 			Assert.Equal(count + 1, entries.Items.Count);
 			Assert.Contains("产品类别", entries.Items[count].ToString());
 			Mis.Get<TextBox>(form, "txt_Parameter").Text = "1;产品类别;<全部>;C;10;;F";

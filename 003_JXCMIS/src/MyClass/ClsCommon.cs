@@ -77,7 +77,7 @@ namespace JXC_MIS.MyClass
              // moment are formatted normally.
              if (p_DateVal == "1900-1-1 0:00:00")
                 return p_ReturnInvalidVal;
-             DateTime _temp = new DateTime(2003,9,8);
+             DateTime _temp;
              try
              {
                  // Parses with the current culture. Month and day are padded to two digits; the

@@ -26,15 +26,14 @@ namespace JXC_MIS.MyClass
 
             //以下参数为GetVolumeInformation的其他参数，
             //因为这里不需要这些值，所以全部只传递默认值
-            int mVSZ = 0;
-            int mFlag = 0;
-            int mFmL = 0;
+            int maxComponentLength = 0;
+            int fileSystemFlags = 0;
             // The API's return code is not checked. If the call fails, VSNum stays 0 and "0" is
             // returned.
-            string mVName = null;
-            string mFmN = null;
+            string volumeName = null;
+            string fileSystemName = null;
             //调用windows系统API函数，得到volumeserialnumber   
-            int rtn = GetVolumeInformation(drvID + ":\\", mVName, 256, ref VSNum, mVSZ, mFlag, mFmN, 256);
+            GetVolumeInformation(drvID + ":\\", volumeName, 256, ref VSNum, maxComponentLength, fileSystemFlags, fileSystemName, 256);
             //以十六进制的形式返回
             return VSNum.ToString("x");
         }

@@ -68,9 +68,7 @@ namespace JXC_MIS.MyClass
 
 				ClsDataBaseAccess newADO = new ClsDataBaseAccess();
 				//返回记录集
-				System.Data.DataSet newSet = new DataSet();
-
-				newSet = newADO.GetDataSet(p_SQL);
+				System.Data.DataSet newSet = newADO.GetDataSet(p_SQL);
 				int RecordCount = newSet.Tables[0].Rows.Count;
 				if (RecordCount > 0)
 				{
@@ -103,8 +101,7 @@ namespace JXC_MIS.MyClass
 				return;
 			try
 			{
-				DataSet newRS = new DataSet();
-				newRS = newADO.GetDataSet(p_SQL);
+				DataSet newRS = newADO.GetDataSet(p_SQL);
 				int v_FixRows = 1; //固定行数
 				int v_FixCols = 1; //固定列数
 				string v_Format = ""; //列标头数据格式
@@ -264,9 +261,7 @@ namespace JXC_MIS.MyClass
 		public void InitComboBox(ComboBox p_ComboBox, string p_SQL)
 		{
 			ClsDataBaseAccess newADO = new ClsDataBaseAccess();
-			DataSet newRS = new DataSet();
-
-			newRS = newADO.GetDataSet(p_SQL);
+			DataSet newRS = newADO.GetDataSet(p_SQL);
 			int v_RecordCount = newRS.Tables[0].Rows.Count;
 
 			//初始化Combobox
@@ -397,9 +392,7 @@ namespace JXC_MIS.MyClass
 		{
 			// This builds a flat tree: column 0 of each row becomes a child of one root node.
 			ClsDataBaseAccess newADO = new ClsDataBaseAccess();
-			DataSet newRS = new DataSet();
-
-			newRS = newADO.GetDataSet(p_SQL);
+			DataSet newRS = newADO.GetDataSet(p_SQL);
 			int v_RecordCount = newRS.Tables[0].Rows.Count;
 
 			//初始化TreeView
@@ -640,9 +633,7 @@ namespace JXC_MIS.MyClass
 
 			const int v_ParameterNum = 3;
 			int v_RecordNum, v_FieldsNum;
-			DataSet newRS = new DataSet();
-
-			newRS = newADO.GetDataSet("up_dalsavexInOutLibDeitail");
+			DataSet newRS = newADO.GetDataSet("up_dalsavexInOutLibDeitail");
 
 			v_RecordNum = newRS.Tables[0].Rows.Count + 1; //包含标题行
 			v_FieldsNum = newRS.Tables[0].Columns.Count + v_ParameterNum; //加上三个计算列

@@ -286,47 +286,42 @@ namespace JXC_MIS.MyClass
         /// <returns></returns>
         public string GetMasterCaption()
         {
-            string m_Temp = "";
-            string m_Caption = "";
-            string[] m_ByaryName=null;
+            string strFormats = "";
+            string strCaptions = "";
             // The formats are joined in a fixed order: top, header, other, footer, bottom. Callers
             // that map the returned captions to controls by position depend on this order.
             if (m_PageTopFormat !=null && m_PageTopFormat!="") 
-                m_Temp = m_PageTopFormat;
+                strFormats = m_PageTopFormat;
             // A "|" is placed before each later format even when the top format was empty, so in
             // that case the joined text starts with an empty element and the first caption comes
             // back empty.
             if (m_PageHeaderFormat!=null && m_PageHeaderFormat!="") 
-                m_Temp = m_Temp + "|" + m_PageHeaderFormat;
+                strFormats = strFormats + "|" + m_PageHeaderFormat;
             if (m_PageOtherFormat!=null && m_PageOtherFormat!="") 
-                m_Temp = m_Temp + "|" + m_PageOtherFormat;
+                strFormats = strFormats + "|" + m_PageOtherFormat;
             if (m_PageFooterFormat!=null && m_PageFooterFormat!="") 
-                m_Temp = m_Temp + "|" + m_PageFooterFormat;
+                strFormats = strFormats + "|" + m_PageFooterFormat;
             if (m_PageBottomFormat!=null && m_PageBottomFormat!="") 
-                m_Temp = m_Temp + "|" + m_PageBottomFormat;
-            string m_Caption1 = m_Temp;
-            int m_Count1;
-            int m_count2;
+                strFormats = strFormats + "|" + m_PageBottomFormat;
             // The ";" inside a structure such as "<;2004-01-01;T;0;" is not a separator here, so a
             // whole structure stays in one odd slot. For example, "制单人：|>|日期：|<;…" gives names
             // "制单人：" and "日期：" at positions 0 and 2.
-            m_ByaryName = m_Caption1.Split('|');
-            m_count2 = m_ByaryName.Length;
-            for(m_Count1 = 0;m_Count1 < m_count2 ; m_Count1++)   
+            string[] strItems = strFormats.Split('|');
+            for(int i = 0;i < strItems.Length ; i++)   
             {	
                 // Even positions hold element names and odd positions hold cell structures, so
                 // only names are kept. This only holds if each appended format has an even number
                 // of "|"-separated items; an odd count shifts every later name into the structure
                 // slot.
-                if(m_Count1 % 2 ==0)
+                if(i % 2 ==0)
                 {
-                    m_Caption = m_Caption + m_ByaryName[m_Count1] + "|";
+                    strCaptions = strCaptions + strItems[i] + "|";
                 }
             }
             // Drops the trailing "|" added after the last caption. If every format string is null
-            // or empty, m_Caption is still "" here and Substring(0, -1) throws
+            // or empty, strCaptions is still "" here and Substring(0, -1) throws
             // ArgumentOutOfRangeException.
-            return m_Caption.Substring(0,m_Caption.Length -1);
+            return strCaptions.Substring(0,strCaptions.Length -1);
         }
         /// <summary>
         /// 用于从数据库中取得窗体控件的Caption属性

@@ -258,8 +258,7 @@ namespace JXC_MIS.MyClass
 			//根据名称获取相应编码
 			string p_SQL="Select Top 1 "+CodeField+" From "
 				+Table+" Where "+NameField+"='"+(sFieldValue==null ? null : sFieldValue.Replace("'","''"))+"'";
-			System.Data.DataSet tmpDataSet=new System.Data.DataSet();
-			tmpDataSet=AdoDB.GetDataSet(p_SQL);
+			System.Data.DataSet tmpDataSet=AdoDB.GetDataSet(p_SQL);
 			if (tmpDataSet.Tables[0].Rows.Count>0) 
 			{
 				System.Data.DataRow tmpDataRow=tmpDataSet.Tables[0].Rows[0];
@@ -399,8 +398,7 @@ namespace JXC_MIS.MyClass
 			string TmpSqlSource ="SELECT "+KeyFieldName+" FROM "
 				+TableName+" where Left("+KeyFieldName+","+j.ToString()+")='"+firstChar
 				+ThisYear+ThisMonth+"' Order By "+KeyFieldName+" DESC";
-			System.Data.DataSet TmpDataSet=new System.Data.DataSet();
-			TmpDataSet=AdoDB.GetDataSet(TmpSqlSource);
+			System.Data.DataSet TmpDataSet=AdoDB.GetDataSet(TmpSqlSource);
 			if (TmpDataSet.Tables[0].Rows.Count>0) 
 			{
 				System.Data.DataRow SourceDataRow=TmpDataSet.Tables[0].Rows[0];
@@ -442,8 +440,7 @@ namespace JXC_MIS.MyClass
 			string TmpSqlSource ="SELECT "+KeyFieldName+" FROM "
 				+TableName+" Order By "+KeyFieldName+" DESC";
 
-			System.Data.DataSet TmpDataSet=new System.Data.DataSet();
-			TmpDataSet=AdoDB.GetDataSet(TmpSqlSource);
+			System.Data.DataSet TmpDataSet=AdoDB.GetDataSet(TmpSqlSource);
 			if (TmpDataSet.Tables[0].Rows.Count>0) 
 			{
 				System.Data.DataRow SourceDataRow=TmpDataSet.Tables[0].Rows[0];
@@ -759,8 +756,7 @@ namespace JXC_MIS.MyClass
 			// The amount is checked as a number first, and placed unquoted in the SQL call in
 			// invariant form, so "1,234.5" is passed as 1234.5.
 			string p_SQL="SELECT dbo.ChangeBigSmall(" + double.Parse(p_Money).ToString(CultureInfo.InvariantCulture) + ")";
-			System.Data.DataSet tmpDataSet=new System.Data.DataSet();
-			tmpDataSet=AdoDB.GetDataSet(p_SQL);
+			System.Data.DataSet tmpDataSet=AdoDB.GetDataSet(p_SQL);
 			if (tmpDataSet.Tables[0].Rows.Count>0) 
 			{
 				System.Data.DataRow tmpDataRow=tmpDataSet.Tables[0].Rows[0];

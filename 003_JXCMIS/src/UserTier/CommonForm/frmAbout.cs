@@ -160,7 +160,7 @@ namespace JXC_MIS.UserTier.CommonForm
             this.btnOK.Size = new System.Drawing.Size(80, 25);
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "确定";
-            this.btnOK.Click += new System.EventHandler(this.cmdOK_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // lblWarning
             // 
@@ -289,7 +289,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			lblUser.Text =m_user;
 			Refresh();
 		}
-		private void cmdOK_Click(object sender, System.EventArgs e)
+		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}

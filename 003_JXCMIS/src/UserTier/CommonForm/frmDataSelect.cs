@@ -205,10 +205,10 @@ namespace JXC_MIS.UserTier.CommonForm
       };
       // Array.Copy treats both arrays as flat and row-major: 21×4 = 84 strings fill rows 0 to 20
       // of the 30×4 array, and rows 21 to 29 stay null.
-      string[,] Test=new string[30,4];
-      Array.Copy(Rows,Test,Rows.Length);
-      InitData.InitListView(lv_ListTop, Test);
-      InitData.InitListView(lv_ListBottom, Test);
+      string[,] ListRows=new string[30,4];
+      Array.Copy(Rows,ListRows,Rows.Length);
+      InitData.InitListView(lv_ListTop, ListRows);
+      InitData.InitListView(lv_ListBottom, ListRows);
     }
     #region 自定义的方法
     #region 第一方法段

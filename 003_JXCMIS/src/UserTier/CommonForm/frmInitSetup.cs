@@ -144,8 +144,7 @@ namespace JXC_MIS.UserTier.CommonForm
 
 		protected override void tv_Tree_Click(object sender, System.EventArgs e)
 		{
-			TreeNode nNode = new TreeNode();
-			nNode = tv_Tree.SelectedNode;
+			TreeNode nNode = tv_Tree.SelectedNode;
 			if (nNode != null)
 			{
 				cbo_SetupName.Text = nNode.Text;
@@ -163,8 +162,7 @@ namespace JXC_MIS.UserTier.CommonForm
 
 			if (master != "" && master != null)
 			{
-				DataSet nDataSet = new DataSet();
-				nDataSet = this.newADO.GetDataSet(master);
+				DataSet nDataSet = this.newADO.GetDataSet(master);
 				this.grd_Bottom.DataSource = nDataSet.Tables[0];
 			}
 		}

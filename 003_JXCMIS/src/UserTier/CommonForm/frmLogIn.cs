@@ -214,8 +214,7 @@ namespace JXC_MIS.UserTier.CommonForm
 		{
 			JXC_MIS.DataTier.ClsDataBaseAccess gClassDBA =new JXC_MIS.DataTier.ClsDataBaseAccess();
 		
-			System.Data.DataSet gDS = new System.Data.DataSet();
-			gDS = gClassDBA.GetDataSet("Select * from I_Operator where fcOperator='" + SqlText(p_Operator) + "' And fcPassWord='"+SqlText(p_Pws)+"'");
+			System.Data.DataSet gDS = gClassDBA.GetDataSet("Select * from I_Operator where fcOperator='" + SqlText(p_Operator) + "' And fcPassWord='"+SqlText(p_Pws)+"'");
 			int gCont = gDS.Tables[0].Rows.Count;
 			if (gCont >0)
 			{

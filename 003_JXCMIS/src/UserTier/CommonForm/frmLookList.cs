@@ -273,8 +273,7 @@ namespace JXC_MIS.UserTier.CommonForm
 					JXC_MIS.DataTier.ClsDataBase gClassDB =new JXC_MIS.DataTier.ClsDataBase();
 					if(this.grd_List.Visible)
 					{
-						System.Data.DataSet gDS = new System.Data.DataSet(); 
-						gDS =gClassDBA.GetDataSet(m_SQLSource);
+						System.Data.DataSet gDS =gClassDBA.GetDataSet(m_SQLSource);
 						this.grd_List.DataSource=gDS.Tables[0];
 					}
 					else

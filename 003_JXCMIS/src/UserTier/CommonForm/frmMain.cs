@@ -445,8 +445,7 @@ namespace JXC_MIS.UserTier.CommonForm
 		#region ***业务操作***
 		private void tre_MainMenu_Click(object sender, System.EventArgs e)
 		{
-			TreeNode tr =new TreeNode();
-			tr = tre_MainMenu.SelectedNode;
+			TreeNode tr = tre_MainMenu.SelectedNode;
 			if(tr != null)
 				SystemClickEvent(tr.Text);		
 		}
@@ -475,8 +474,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			string TextMenu;
 			int i;
 		
-			System.Windows.Forms.MenuItem MenuItem=new MenuItem();
-			MenuItem=(System.Windows.Forms.MenuItem)sender;
+			System.Windows.Forms.MenuItem MenuItem=(System.Windows.Forms.MenuItem)sender;
 			TextMenu=MenuItem.Text;
 			// The caption must start with a number and a dot. For "2.xxx", i = 2 selects
 			// MdiChildren[Length - 2]. Without a dot, Substring throws.
@@ -553,8 +551,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			string strMenu = sender.ToString();
           
-			System.Windows.Forms.MenuItem oItem=new MenuItem();
-			oItem = (System.Windows.Forms.MenuItem)sender;
+			System.Windows.Forms.MenuItem oItem = (System.Windows.Forms.MenuItem)sender;
         
 			// SystemClickEvent catches its own exceptions, so the cursor reset below is always
 			// reached.
@@ -606,8 +603,7 @@ namespace JXC_MIS.UserTier.CommonForm
 					
 						string menuName="";
  
-						DataSet dsMenuName=new DataSet();						
-						dsMenuName=AdoDB.GetDataSet("SELECT fcLoadFormName FROM S_MenuItem  Where fcMenuCaption='"+SqlQuote(p_Item)+"'");
+						DataSet dsMenuName=AdoDB.GetDataSet("SELECT fcLoadFormName FROM S_MenuItem  Where fcMenuCaption='"+SqlQuote(p_Item)+"'");
 					
 						int iCount=dsMenuName.Tables[0].Rows.Count;
                     

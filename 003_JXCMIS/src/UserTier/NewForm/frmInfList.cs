@@ -259,8 +259,7 @@ namespace JXC_MIS.UserTier.NewForm
     #region 点击节点获取相关信息
     protected override void tv_Tree_Click(object sender, System.EventArgs e)
     {
-      System.Windows.Forms.TreeNode nSelectedNode=new System.Windows.Forms.TreeNode();
-      nSelectedNode=this.tv_Tree.SelectedNode;
+      System.Windows.Forms.TreeNode nSelectedNode=this.tv_Tree.SelectedNode;
       if(nSelectedNode!=null)
       {
         // Attributes are looked up by the node's text, the receipt name. They must load before the

@@ -429,8 +429,7 @@ namespace JXC_MIS.UserTier.NewForm
 		}
 		protected override void tv_Tree_Click(object sender, System.EventArgs e)
 		{
-			TreeNode node=new TreeNode();
-			node=this.tv_Tree.SelectedNode;
+			TreeNode node=this.tv_Tree.SelectedNode;
 			if(node!=null)
 			{
 				// The node's Tag is used as the filter value.

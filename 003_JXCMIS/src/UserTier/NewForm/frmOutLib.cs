@@ -58,8 +58,7 @@ namespace JXC_MIS.UserTier.NewForm
 				frmItemStore fis=new frmItemStore();
 				// Modal, so dt is read only after the user closes the window.
 				fis.ShowDialog(this.Parent);
-				DataTable dt=new DataTable();
-				dt=fis.GetDataTable;
+				DataTable dt=fis.GetDataTable;
 				int number=dt.Rows.Count;
 				//插入到网格之中
 				int r=grd_Detail.Row;

@@ -279,7 +279,7 @@ namespace JXC_MIS.UserTier.NewForm
             // 
             this.mnu_CusQuery.Index = 4;
             this.mnu_CusQuery.Text = "客户销售查询";
-            this.mnu_CusQuery.Click += new System.EventHandler(this.menuItem1_Click);
+            this.mnu_CusQuery.Click += new System.EventHandler(this.mnu_CusQuery_Click);
             // 
             // mnu_CustInf
             // 
@@ -460,7 +460,7 @@ namespace JXC_MIS.UserTier.NewForm
             string value = frmBox.GetInputText();
         }
 
-        private void menuItem1_Click(object sender, System.EventArgs e)
+        private void mnu_CusQuery_Click(object sender, System.EventArgs e)
         {
             UserTier.CommonForm.frmLookList frmLook = new UserTier.CommonForm.frmLookList();
             frmLook.Title = "查看销售情况";
@@ -535,14 +535,14 @@ namespace JXC_MIS.UserTier.NewForm
             frmBox.Title = "产品核对";
             frmBox.Default = GlobalData.Operator;
             frmBox.ShowDialog();
-            string value2 = frmBox.GetInputText();
+            string strChecker = frmBox.GetInputText();
             // Empty input cancels without touching the database.
-            if (value2=="")return;
+            if (strChecker=="")return;
             newADO.BeginTrans();
-            newADO.ExeSql("Update "+ newR_Attrib.MasterTableName +" Set fcCheck='"+value2.Replace("'","''")+"'"+" Where "+ newR_Attrib.KeyFieldName+"='"+CboReceiptNo.Text.Replace("'","''")+"'");
+            newADO.ExeSql("Update "+ newR_Attrib.MasterTableName +" Set fcCheck='"+strChecker.Replace("'","''")+"'"+" Where "+ newR_Attrib.KeyFieldName+"='"+CboReceiptNo.Text.Replace("'","''")+"'");
             newADO.Commit();
             // The cell is set only after the commit, so the screen shows the stored value.
-            ArrCell[51].Text=value2;
+            ArrCell[51].Text=strChecker;
         }
         /// <summary>
         /// Clears fcManager on the current slip; when it is already empty the update still runs,

@@ -302,8 +302,7 @@ namespace JXC_MIS.UserTier.NewForm
 		/// </summary>
 		protected override void tv_Tree_Click(object sender, System.EventArgs e)
 		{
-			TreeNode _Node=new TreeNode ();
-			_Node=tv_Tree.SelectedNode;
+			TreeNode _Node=tv_Tree.SelectedNode;
 			if(_Node!=null)
 			{
 				string key=_Node.Text;

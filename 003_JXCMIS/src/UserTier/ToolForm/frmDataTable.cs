@@ -128,7 +128,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			this.txt_SqlEdit.Size = new System.Drawing.Size(654, 122);
 			this.txt_SqlEdit.TabIndex = 4;
 			this.txt_SqlEdit.Text = "";
-			this.txt_SqlEdit.Resize += new System.EventHandler(this.spt_splitter_Resize);
+			this.txt_SqlEdit.Resize += new System.EventHandler(this.txt_SqlEdit_Resize);
 			// 
 			// txt_Text
 			// 
@@ -278,7 +278,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			txt_SqlEdit.Height=this.Height-spt_splitter.Top-spt_splitter.Height;
 		}
 
-		private void spt_splitter_Resize(object sender, System.EventArgs e)
+		private void txt_SqlEdit_Resize(object sender, System.EventArgs e)
 		{
 			ChangeHeight();
 		}

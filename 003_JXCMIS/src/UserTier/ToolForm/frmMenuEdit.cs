@@ -393,8 +393,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			strSql+="\tfcLoadFormName";
 			strSql+=" FROM S_MenuItem ";
 
-			TreeNode newNode=new TreeNode();
-			newNode=tre_MainMenu.SelectedNode;
+			TreeNode newNode=tre_MainMenu.SelectedNode;
 			if(newNode!=null)
 			{
 				DataSet myDs=new DataSet();

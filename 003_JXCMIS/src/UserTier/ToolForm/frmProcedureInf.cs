@@ -499,7 +499,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			this.cmd_Insert.Size = new System.Drawing.Size(68, 24);
 			this.cmd_Insert.TabIndex = 73;
 			this.cmd_Insert.Text = "插入";
-			this.cmd_Insert.Click += new System.EventHandler(this.button1_Click);
+			this.cmd_Insert.Click += new System.EventHandler(this.cmd_Insert_Click);
 			// 
 			// txt_RefertoType
 			// 
@@ -962,7 +962,7 @@ namespace JXC_MIS.UserTier.ToolForm
 				lst_Text.Items.Add(split[i]);
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void cmd_Insert_Click(object sender, System.EventArgs e)
 		{
 			// Inserts before the selected entry, or at the end when none is selected.
 			int index=lst_Text.Items.IndexOf(lst_Text.Text);

@@ -526,8 +526,7 @@ namespace JXC_MIS.UserTier.ToolForm
         {
             //从数据库中载入模板数据
             string sql = "Select " + strFeildsName + " From " + strTableName + " Where " + strTableKey + "='" + (p_WhereValue ?? "").Replace("'", "''") + "'";
-            DataSet dsResult = new DataSet();
-            dsResult = AdoAccess.GetDataSet(sql);
+            DataSet dsResult = AdoAccess.GetDataSet(sql);
             if (dsResult.Tables[0].Rows.Count == 0) { return null; }
             else {
                 DataRow dr1 = dsResult.Tables[0].Rows[0];
@@ -769,8 +768,7 @@ namespace JXC_MIS.UserTier.ToolForm
 
 		private void tv_Tree_Click(object sender, System.EventArgs e)
 		{   
-            TreeNode tnx = new TreeNode();
-            tnx = tv_Tree.SelectedNode;
+            TreeNode tnx = tv_Tree.SelectedNode;
 
             // SelectedNode is null when nothing is selected. A node with no matching template
             // leaves the grid unchanged.

@@ -224,9 +224,9 @@ namespace JXC_MIS.MyClass
 		/// <summary>
 		/// 保存并筛选所有的数据
 		/// </summary>
-		/// <param name="p_EidtFlag"></param>
+		/// <param name="p_EditFlag"></param>
 		/// <returns></returns>
-		public bool RecordSave(bool p_EidtFlag)
+		public bool RecordSave(bool p_EditFlag)
 		{
 			string v_SQLText = "";
 
@@ -246,7 +246,7 @@ namespace JXC_MIS.MyClass
 			else
 			{
 				//构造查询
-				if (p_EidtFlag == false)
+				if (p_EditFlag == false)
 				{
 
 					// A new row is inserted without an id, while an edit updates the row matching

@@ -540,8 +540,6 @@ namespace JXC_MIS.MyClass
 
 			sColString=p_ColsNo.Split('|');
 			int tCell=sColString.Length;
-			//保存合计值
-			string sResu=p_Format;
 			double dSum=0;
 
 			try
@@ -559,10 +557,10 @@ namespace JXC_MIS.MyClass
 								//由于金额是输入，所以累计时不计算格式
 								dSum = dSum + double.Parse(p_Grid.GetCellText(i,int.Parse(sColString[k])));
 						}
-						if(sResu==null || sResu=="")
+						if(p_Format==null || p_Format=="")
 							p_Grid.SetCellText(n-1,int.Parse(sColString[k]),dSum.ToString());
 						else
-							p_Grid.SetCellText(n-1,int.Parse(sColString[k]),dSum.ToString(sResu));
+							p_Grid.SetCellText(n-1,int.Parse(sColString[k]),dSum.ToString(p_Format));
 					}
 					//输出合计标志
 					p_Grid.SetCellText(n-1,2,"合  计:");

@@ -24,7 +24,7 @@ namespace JXC_MIS.UserTier.ToolForm
 		private ClsInitData InitData=new ClsInitData();
 		private ClsDataBase newDb=new ClsDataBase();
 		private ClsDataBaseAccess newADO=new ClsDataBaseAccess();
-		private bool w_EidtFlag;
+		private bool w_EditFlag;
 		private string w_keyId;
 		private System.Windows.Forms.TextBox txt_MenuCode;
 		private System.Windows.Forms.TextBox txt_MenuName;
@@ -421,7 +421,7 @@ namespace JXC_MIS.UserTier.ToolForm
 		//按钮:取消
 		private void cmd_Cancel_Click(object sender, System.EventArgs e)
 		{
-			w_EidtFlag=false;
+			w_EditFlag=false;
 			CmdEnable(true);
 		}
 
@@ -437,7 +437,7 @@ namespace JXC_MIS.UserTier.ToolForm
 
 			CmdEnable(false);
 			// With the flag false, Save inserts a new row instead of updating one.
-			w_EidtFlag=false;			
+			w_EditFlag=false;			
 		}
 
 		//按钮:删除
@@ -461,7 +461,7 @@ namespace JXC_MIS.UserTier.ToolForm
 		//按钮:修改
 		private void cmd_Modify_Click(object sender, System.EventArgs e)
 		{
-			w_EidtFlag=true;
+			w_EditFlag=true;
 			CmdEnable(false);
 			// Keeps the code as it was before editing, so Save can find the row even if the code
 			// itself is changed.
@@ -494,7 +494,7 @@ namespace JXC_MIS.UserTier.ToolForm
 				// The level goes into the SQL unquoted, so it is parsed and printed back as a
 				// number; for example, "03" becomes "3".
 				string strLevel=intLevel.ToString();
-				if(!w_EidtFlag)
+				if(!w_EditFlag)
 				{
 					
 					strSql="Insert Into S_MenuItem (fcNodeId, fcMenuCaption, fcMenuCaptionEn, fiLevel,fbVisible, ";
@@ -515,7 +515,7 @@ namespace JXC_MIS.UserTier.ToolForm
 				{
 					MenuRefresh();
 					CmdEnable(true);
-					w_EidtFlag=false;
+					w_EditFlag=false;
 				}
 
 			}

@@ -757,7 +757,7 @@ namespace JXC_MIS.UserTier.ToolForm
 		private System.Windows.Forms.ComboBox cbo_ConnectNext;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.ComboBox cbo_Parameter;
-		private bool w_EidtFlag;
+		private bool w_EditFlag;
 		private string w_keyId;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.ComboBox cbo_ColSum;
@@ -779,7 +779,7 @@ namespace JXC_MIS.UserTier.ToolForm
 
 		private void cmd_Cancel_Click(object sender, System.EventArgs e)
 		{
-			w_EidtFlag=false;
+			w_EditFlag=false;
 			CmdEnable(true);
 		}
 
@@ -789,7 +789,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			cbo_Name.Text="";
 			txt_Parameter.Text="";
 			CmdEnable(false);	
-			w_EidtFlag=false;
+			w_EditFlag=false;
 		}
 
 		/// <summary>
@@ -805,7 +805,7 @@ namespace JXC_MIS.UserTier.ToolForm
 		private void cmd_Modify_Click(object sender, System.EventArgs e)
 		{
 			//修改记录
-			w_EidtFlag=true;
+			w_EditFlag=true;
 			CmdEnable(false);	
 			w_keyId=txt_ID.Text;
 		}
@@ -825,11 +825,11 @@ namespace JXC_MIS.UserTier.ToolForm
 
 			// The buttons and mode flag are reset only when the save succeeds. A failed save keeps
 			// the form in edit mode.
-			if(newQueryAttrib.RecordSave(w_EidtFlag))
+			if(newQueryAttrib.RecordSave(w_EditFlag))
 			{
 				ShowRefresh();	
 				CmdEnable(true);
-				w_EidtFlag=false;
+				w_EditFlag=false;
 			}
 		}
 		#region 显示

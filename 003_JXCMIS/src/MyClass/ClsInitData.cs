@@ -615,8 +615,7 @@ namespace JXC_MIS.MyClass
 			// assembly or mscorlib. The instance is built with its parameterless constructor.
 			Type newType = Type.GetType(p_FormName);
 			Assembly newAssembly = Assembly.GetAssembly(newType);
-			object newObj = newAssembly.CreateInstance(newType.ToString());
-			return newObj;
+			return newAssembly.CreateInstance(newType.ToString());
 		}
 
 		/// <summary>

@@ -72,10 +72,10 @@ namespace JXC_MIS.MyClass
 					{
 						sCellAttrib=cWidth[k];
 						p_CellAttrib.FormatString=sCellAttrib;
-						((TextBox)p_Grid.GridCell(i,j)).Tag=sCellAttrib;
+						p_Grid.GridCell(i,j).Tag=sCellAttrib;
 						//偶数列为属性名
 						if(j%2!=0)
-							((TextBox)p_Grid.GridCell(i,j)).ForeColor=System.Drawing.Color.MidnightBlue;
+							p_Grid.GridCell(i,j).ForeColor=System.Drawing.Color.MidnightBlue;
 						
 						//显示栏位标题
 						if(p_CellAttrib.Caption!=null)
@@ -96,8 +96,8 @@ namespace JXC_MIS.MyClass
 						//只读栏位被设定
 						if(p_CellAttrib.ReadOnly)
 						{
-							((TextBox)p_Grid.GridCell(i,j)).ReadOnly=true;
-							((TextBox)p_Grid.GridCell(i,j)).ForeColor=System.Drawing.Color.RoyalBlue;
+							p_Grid.GridCell(i,j).ReadOnly=true;
+							p_Grid.GridCell(i,j).ForeColor=System.Drawing.Color.RoyalBlue;
 						}
 						// k advances for every cell, so a short format list fails partway with
 						// earlier cells already styled.

@@ -931,8 +931,7 @@ namespace JXC_MIS.UserTier.ToolForm
 			newQueryAttrib.FilterAttrib=theSplit;
 			newQueryAttrib.ConnectReceipt=cbo_ConnectReceipt.Text;
 			newQueryAttrib.ConnectNextQuery=cbo_ConnectNext.Text;
-			string readtext=newQueryAttrib.GetFormatString();
-			return readtext;
+			return newQueryAttrib.GetFormatString();
 		}
 		// 获取列表字符串
 		private string GetParameterChar()

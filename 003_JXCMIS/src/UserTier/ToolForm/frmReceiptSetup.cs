@@ -529,8 +529,7 @@ namespace JXC_MIS.UserTier.ToolForm
             DataSet dsResult = AdoAccess.GetDataSet(sql);
             if (dsResult.Tables[0].Rows.Count == 0) { return null; }
             else {
-                DataRow dr1 = dsResult.Tables[0].Rows[0];
-                return dr1;
+                return dsResult.Tables[0].Rows[0];
             };
 
         }
@@ -613,11 +612,9 @@ namespace JXC_MIS.UserTier.ToolForm
 		/// </summary>
 		public void RecordSave()
 		{
-			string strTem;
-            strTem = strFeildsName;
 			string[] d;
 			int n;
-			d=strTem.Split(',');
+			d=strFeildsName.Split(',');
 			n=d.Length;
 
 			string sqlInsert;

@@ -216,7 +216,7 @@ namespace JXC_MIS.UserTier.NewForm
       this.Controls.Add(this.CboReceiptNo);
       this.Name = "frmInfList";
       this.Text = "信息设置";
-      this.Load += new System.EventHandler(this.frmInfSetup_Load);
+      this.Load += new System.EventHandler(this.frmInfList_Load);
       this.Controls.SetChildIndex(this.tbr_Toolbar, 0);
       this.Controls.SetChildIndex(this.sbr_StatusBar, 0);
       this.Controls.SetChildIndex(this.panel1, 0);
@@ -229,7 +229,7 @@ namespace JXC_MIS.UserTier.NewForm
     #endregion
 
     #region 事件
-    private void frmInfSetup_Load(object sender, System.EventArgs e)
+    private void frmInfList_Load(object sender, System.EventArgs e)
     {
       tv_Tree.Width=140;
       spt_H.Visible=true;

@@ -49,10 +49,10 @@ namespace JXC_MIS.UserTier.NewForm
 		{
 			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
 			this.ClientSize = new System.Drawing.Size(792, 553);
-			this.Name = "frmSell";
+			this.Name = "frmSellOrder";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "单据名称";
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmSell_Closing);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmSellOrder_Closing);
 			this.Load += new System.EventHandler(this.frmSell_Load);
 
 		}
@@ -71,7 +71,7 @@ namespace JXC_MIS.UserTier.NewForm
 		#endregion
 
 		#region 窗体退出事件
-		private void frmSell_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmSellOrder_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 		
 		}

@@ -63,11 +63,11 @@ namespace JXC_MIS.UserTier.Qcs
             this.pnl_Back.Name = "pnl_Back";
             this.pnl_Back.Size = new System.Drawing.Size(697, 42);
             // 
-            // frmQcs_Process
+            // frmQcs_SelectProcess
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
             this.ClientSize = new System.Drawing.Size(648, 361);
-            this.Name = "frmQcs_Process";
+            this.Name = "frmQcs_SelectProcess";
             this.Load += new System.EventHandler(this.frmQcs_SelectProcess_Load);
 
         }

@@ -345,19 +345,19 @@ namespace JXC_MIS.MyClass
 			// 8 parts with 4 trailing empties, so 4 characters are cut, giving "1;编号;;文本框". Empty
 			// fields inside the string are kept.
 			v_TempStr = v_FormatString.Split(chSplit);
-			int v_AarraySize = v_TempStr.Length;
+			int v_ArraySize = v_TempStr.Length;
 			int v_ReplaceLen = 0;
-			for (int ii = v_AarraySize - 1; ii >= 0; ii--)
+			for (int ii = v_ArraySize - 1; ii >= 0; ii--)
 			{
 				//如果数组中的数据为(0)就不处理下个数据。直到数据全部为空值，满足条件
-				//v_AarraySize=v_ReplaceLen,判断是否到底部的脚标了
+				//v_ArraySize=v_ReplaceLen,判断是否到底部的脚标了
 				if (v_TempStr[ii] == "" && ii != -1)
 					v_ReplaceLen = v_ReplaceLen + 1;
 				else
 					break;
 			}
-			//如果v_AarraySize=,v_ReplaceLen,就是全部数据被过滤。置空字符默认值
-			if (v_AarraySize == v_ReplaceLen)
+			//如果v_ArraySize=,v_ReplaceLen,就是全部数据被过滤。置空字符默认值
+			if (v_ArraySize == v_ReplaceLen)
 				v_FormatString = "";
 			else
 				v_FormatString = v_FormatString.Substring(0, v_FormatString.Length - v_ReplaceLen);
@@ -381,7 +381,6 @@ namespace JXC_MIS.MyClass
 			m_FilterAttrib.TextDefault = "";
 			m_FilterAttrib.ReadOnly = false;
 			m_FilterAttrib.RefertoType = "";
-			m_FilterAttrib.RefertoType = "";
 			m_FilterAttrib.RefertoDataSource = "";
 			m_FilterAttrib.FieldType = "";
 			m_FilterAttrib.RowCaption = "";
@@ -393,7 +392,6 @@ namespace JXC_MIS.MyClass
 			TempStr = ReadText.Split(chSplit);
 			v_ArraySize = TempStr.Length;
 			string v_Str = ""; //临时字符
-			v_ArraySize = TempStr.Length;
 
 			//脚标从0到1赋值
 			if (v_ArraySize > 0 && TempStr[0].Trim() != "")

@@ -208,7 +208,7 @@ namespace JXC_MIS.UserTier.CommonForm
 			this.tbr_MainTool.ShowToolTips = true;
 			this.tbr_MainTool.Size = new System.Drawing.Size( 776, 28 );
 			this.tbr_MainTool.TabIndex = 4;
-			this.tbr_MainTool.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler( this.toolBar1_ButtonClick );
+			this.tbr_MainTool.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler( this.tbr_MainTool_ButtonClick );
 			// 
 			// toolBarButton6
 			// 
@@ -502,10 +502,10 @@ namespace JXC_MIS.UserTier.CommonForm
 		#region ***菜单***
         
 		/*----------------------------------------
-		名称:toolBar1_ButtonClick
+		名称:tbr_MainTool_ButtonClick
 		功能:关于toolBar按键的详细设置，如图片等。
 		-----------------------------------------*/
-		private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		private void tbr_MainTool_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{        
 			// Cases must match the Tag strings set in InitializeComponent.
 			switch (e.Button.Tag.ToString())

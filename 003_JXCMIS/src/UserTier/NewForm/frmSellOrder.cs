@@ -53,7 +53,7 @@ namespace JXC_MIS.UserTier.NewForm
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "单据名称";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmSellOrder_Closing);
-			this.Load += new System.EventHandler(this.frmSell_Load);
+			this.Load += new System.EventHandler(this.frmSellOrder_Load);
 
 		}
 		#endregion
@@ -63,7 +63,7 @@ namespace JXC_MIS.UserTier.NewForm
 		/// ReceiptName is assigned before InitInterface runs, so the base form is built for
 		/// "销售意向单".
 		/// </summary>
-		private void frmSell_Load(object sender, System.EventArgs e)
+		private void frmSellOrder_Load(object sender, System.EventArgs e)
 		{
 			ReceiptName="销售意向单";
 			InitInterface();

@@ -330,10 +330,9 @@ namespace JXC_MIS.MyClass
         public void LoadData(string p_ReceiptName)
         {
             ClsDataBaseAccess m_Access = new ClsDataBaseAccess();
-            System.Data.DataSet m_DataSet = new System.Data.DataSet();	
             // Single quotes are doubled so the name stays inside the SQL literal, and a null name
             // becomes an empty string instead of throwing.
-            m_DataSet = m_Access.GetDataSet("SELECT * FROM S_ReceiptSetup where fcReceiptName='" + (p_ReceiptName ?? "").Replace("'", "''") + "'");
+            System.Data.DataSet m_DataSet = m_Access.GetDataSet("SELECT * FROM S_ReceiptSetup where fcReceiptName='" + (p_ReceiptName ?? "").Replace("'", "''") + "'");
             // With no matching row nothing is assigned, no message is shown, and every property
             // keeps its default or earlier value. When there are several matches only the first
             // row is used.
@@ -420,10 +419,9 @@ namespace JXC_MIS.MyClass
             try
             {
                 ClsAccess m_Access = new ClsAccess();
-                System.Data.DataSet m_DataSet = new System.Data.DataSet();	
-                // This query goes through ClsAccess while LoadData uses ClsDataBaseAccess. The
+                    // This query goes through ClsAccess while LoadData uses ClsDataBaseAccess. The
                 // name is escaped the same way before it goes into the SQL.
-                m_DataSet = m_Access.GetDataSet("Select  fcColWidth from  S_ColWidthSetup where fcMarkName='" + (p_ReceiptName ?? "").Replace("'", "''") + "'");
+                System.Data.DataSet m_DataSet = m_Access.GetDataSet("Select  fcColWidth from  S_ColWidthSetup where fcMarkName='" + (p_ReceiptName ?? "").Replace("'", "''") + "'");
                 if (m_DataSet.Tables[0].Rows.Count >= 1)
                 {
                     System.Data.DataRow m_Row;

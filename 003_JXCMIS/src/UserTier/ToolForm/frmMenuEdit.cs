@@ -396,10 +396,9 @@ namespace JXC_MIS.UserTier.ToolForm
 			TreeNode newNode=tre_MainMenu.SelectedNode;
 			if(newNode!=null)
 			{
-				DataSet myDs=new DataSet();
 				// Each node's Tag must hold its fcNodeId, and that id must exist in S_MenuItem.
 				// Otherwise Tag.ToString() or Rows[0] throws.
-				myDs=newADO.GetDataSet(strSql + " Where fcNodeId='"+SqlText(newNode.Tag.ToString())+"'");
+				DataSet myDs=newADO.GetDataSet(strSql + " Where fcNodeId='"+SqlText(newNode.Tag.ToString())+"'");
 			
 				DataRow newRow=myDs.Tables [0].Rows[0];
 				txt_MenuCode.Text=newRow[0].ToString();

@@ -83,21 +83,17 @@ namespace System.Windows.Forms
         ///<param name="p_dataGrid">目标数据表格</param>
         public int GetFirstVisibleRow(DataGrid p_dataGrid) 
         {
-            int intRet = -1;
-
-            int i = 0;
             int intFirstVisibleRow = -1;
             if (p_dataGrid.DataSource != null && p_dataGrid.VisibleRowCount>0) 
             {
                 try
                 {
                     int y = 0;
-                    int x = 0;
 
                     // Probing at x = 2 stays inside the left edge so HitTest can land on the row
                     // header area; y walks down one pixel at a time until a hit reports a row
                     // index of 0 or more.
-                    x = 2;
+                    int x = 2;
                     // If no row is ever hit, HitTest eventually throws once y leaves the control
                     // and the empty catch leaves the result at -1; the loop itself has no upper
                     // bound on y.
@@ -110,8 +106,7 @@ namespace System.Windows.Forms
                 catch
                 {}
             }
-            intRet = intFirstVisibleRow;
-            return intRet;
+            return intFirstVisibleRow;
         }
 
         ///<summary>
@@ -120,10 +115,7 @@ namespace System.Windows.Forms
         ///<param name="p_dataGrid">目标数据表格</param>
         public int GetFirstVisibleCol(DataGrid p_dataGrid) 
         {
-            int intRet = -1;
-
-            intRet = p_dataGrid.FirstVisibleColumn;
-            return intRet;
+            return p_dataGrid.FirstVisibleColumn;
         }
 
         /// <summary>
@@ -174,10 +166,9 @@ namespace System.Windows.Forms
 
                 //设置行首的宽度。
                 p_dataGrid.RowHeadersVisible = true;
-                int intWidth = p_dataGrid.RowHeaderWidth;
                 // Width is sized to the digit count of the largest row number plus the gap, e.g.
                 // 120 rows measures "120" in the chosen font.
-                intWidth = (int)(g.MeasureString(intRowCount.ToString(),myFont).Width) + intGap + 1;
+                int intWidth = (int)(g.MeasureString(intRowCount.ToString(),myFont).Width) + intGap + 1;
                 p_dataGrid.RowHeaderWidth = intWidth;
 
                 int intTop = 0;

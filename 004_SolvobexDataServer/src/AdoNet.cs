@@ -64,22 +64,22 @@ namespace Solvobex.DataServer
 		/// <param name="p_ConnectionString">连接字符串</param>
 		public Object GetDbConn(string p_ConnectionString)
 		{
-			Object DbConn; 
-			DbConn =GetDbConnection(p_ConnectionString);
+			Object objTmpConn; 
+			objTmpConn =GetDbConnection(p_ConnectionString);
 
 			// The type is compared by its full name, so any subclass of SqlConnection would be
 			// sent down the OleDb branch and the cast would throw.
-			if(DbConn.GetType().ToString()=="System.Data.SqlClient.SqlConnection")
+			if(objTmpConn.GetType().ToString()=="System.Data.SqlClient.SqlConnection")
 			{
-				_SqlConn=(SqlConnection)DbConn;
+				_SqlConn=(SqlConnection)objTmpConn;
 				m_strConnectionString=p_ConnectionString;
-				return DbConn;
+				return objTmpConn;
 			}
 			else
 			{
-				_OleDbConn=(OleDbConnection)DbConn;
+				_OleDbConn=(OleDbConnection)objTmpConn;
 				m_strConnectionString=p_ConnectionString;
-				return DbConn;
+				return objTmpConn;
 			}
 		}
 

@@ -158,49 +158,48 @@ namespace JXC_MIS.MyClass
         /// </summary>
         public string GetFormatString()
         {
-            string FormatString = "";
+            string strFormat = "";
             // 段 0 
-            FormatString = m_TextAlign + m_Caption + ";";
+            strFormat = m_TextAlign + m_Caption + ";";
             // 段 1
-            FormatString = FormatString + m_TextDefault + ";";
+            strFormat = strFormat + m_TextDefault + ";";
             // 段 2
             if (!m_ReadOnly) 
-                FormatString = FormatString + ";";
+                strFormat = strFormat + ";";
             else
-                FormatString = FormatString + m_ReadOnly.ToString() + ";";
+                strFormat = strFormat + m_ReadOnly.ToString() + ";";
             // 段 3 参照类型,返回,录入
-            FormatString = FormatString + m_RefertoType + ";";
+            strFormat = strFormat + m_RefertoType + ";";
             // 段 4 参照数据源
-            FormatString = FormatString + m_RefertoDataSource + ";";
+            strFormat = strFormat + m_RefertoDataSource + ";";
             // 段 5
             if ( !m_NotSave)
-                FormatString = FormatString + ";";
+                strFormat = strFormat + ";";
             else 
-                FormatString = FormatString + m_NotSave.ToString() + ";";
+                strFormat = strFormat + m_NotSave.ToString() + ";";
             // 段 6
-            FormatString = FormatString + m_CodeToName + ";";
+            strFormat = strFormat + m_CodeToName + ";";
             // 段 7 
-            FormatString = FormatString + m_CheckType + ";";
+            strFormat = strFormat + m_CheckType + ";";
             // 段 8 
-            FormatString = FormatString + m_ColExpress + ";";
+            strFormat = strFormat + m_ColExpress + ";";
             // 段 9 
             if (!m_ColSum)
-                FormatString = FormatString + ";";
+                strFormat = strFormat + ";";
             else 
-                FormatString = FormatString + m_ColSum.ToString() + ";";
+                strFormat = strFormat + m_ColSum.ToString() + ";";
             // 段 10
-            FormatString =   FormatString + m_ShowFormat + ";";
+            strFormat =   strFormat + m_ShowFormat + ";";
             // 段 11
             if (!m_NoDataBind)
-                FormatString = FormatString + ";" ;
+                strFormat = strFormat + ";" ;
             else
-                FormatString = FormatString + m_NoDataBind.ToString() ;
+                strFormat = strFormat + m_NoDataBind.ToString() ;
             // Counts the trailing empty sections; each one stands for exactly one trailing ';', so
             // that many characters are cut. Example: with only "^Code" set the text is "^Code"
             // plus twelve ';', Split gives 13 parts, count is 12 and the result is "^Code".
-            string  formatText = FormatString;
             char[] separators = new char[]{';'};
-            string[] sections  = formatText.Split(separators);
+            string[] sections  = strFormat.Split(separators);
             int LenList = sections.Length;
             
             int count = 0;
@@ -214,10 +213,10 @@ namespace JXC_MIS.MyClass
             // When every section is empty, count is one more than the string length, so the string
             // is cleared instead of cut.
             if (LenList == count) 
-                FormatString = ""; 
+                strFormat = ""; 
             else 
-                FormatString  = FormatString.Substring(0,FormatString.Length - count);
-            return FormatString;
+                strFormat  = strFormat.Substring(0,strFormat.Length - count);
+            return strFormat;
         }
 
         /// <summary>
